@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace Updater
+{
+	static class Program
+	{
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main(string[] args)
+		{
+
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+			Application.Run(new frm_Main(args.Length==1 && args[0]=="auto"));
+			
+		}
+	}
+}
