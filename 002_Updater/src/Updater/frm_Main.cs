@@ -14,6 +14,7 @@ namespace Updater
 		private System.Windows.Forms.Button btn_CheckAndDownload;
 		private System.Windows.Forms.GroupBox groupBox1;
         private string UpdateHashXmlPC;
+        private string LinkAddress;
 		private System.Windows.Forms.Timer tm;
 		
 	   /// <summary>
@@ -105,9 +106,10 @@ namespace Updater
 		public frm_Main(bool Auto)
 		{
 			InitializeComponent();
-			Xml.XmlConfig xml = new Xml.XmlConfig(System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "dalleMex.pl\\config.xml"));
+			VeroComponents.Xml.XmlConfig xml = new VeroComponents.Xml.XmlConfig(System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "eCoal.pl\\config.xml"));
             xml.CreateIfMissing = false;
             UpdateHashXmlPC = xml.GetValue("Service", "UpdateHashXmlPC", "UPDATE_LINK_HASH_PLACEHOLDER");
+            LinkAddress = xml.GetValue("Service", "LinkAddress", "http://go.vendor.example/link/");
             exefile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalleMexUpdate.exe");
 			if (Auto)
 			{
@@ -129,7 +131,7 @@ namespace Updater
             btn_CheckAndDownload.Enabled = false;
             WebClient client = new WebClient();
 
-            byte[] xmlBytes = client.DownloadData("http://go.vendor.example/link/" + UpdateHashXmlPC + "/Updater");
+            byte[] xmlBytes = client.DownloadData(LinkAddress + UpdateHashXmlPC + "/Updater");
             MemoryStream ms = new MemoryStream(xmlBytes);
 
             System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
@@ -141,7 +143,7 @@ namespace Updater
 
             client.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(client_DownloadFileCompleted);
             client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
-            UriBuilder builder = new UriBuilder("http://go.vendor.example/link/" + hash + "/Updater");
+            UriBuilder builder = new UriBuilder(LinkAddress + hash + "/Updater");
             
             lab_Status.Text = "Ściągam wersje: " + xmlDoc.GetElementsByTagName("version")[0].InnerText;
 

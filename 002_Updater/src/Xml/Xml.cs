@@ -6,7 +6,7 @@ using System.Xml.XPath;
 using System.Text;
 using System.IO;
 
-namespace Xml
+namespace VeroComponents.Xml
 {
 
 
