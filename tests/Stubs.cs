@@ -6,6 +6,8 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>Starts the stand-ins from stubs/ on 127.0.0.1 and points the programs' config at them.</summary>
@@ -58,6 +60,41 @@ namespace Tests
             int port = FreePort();
             url = "http://127.0.0.1:" + port + "/";
             return Start("python3", "-m http.server --bind 127.0.0.1 " + port + " --directory " + Path.Combine(Root, "stubs", "web"), port);
+        }
+
+        /// <summary>The controller stand-in on 127.0.0.1.</summary>
+        public static Process Controller(out int port, string args = "")
+        {
+            port = FreePort();
+            return Start("python3", "stubs/controller/controller.py --port " + port + " " + args, port);
+        }
+
+        /// <summary>The RS232 cable: socat joins a pty to the stand-in's serial port.</summary>
+        public static Process Serial(int tcpPort, out string device)
+        {
+            device = Path.Combine(Path.GetTempPath(), "ttyECOAL" + tcpPort);
+            Process p = Process.Start(new ProcessStartInfo("socat", "pty,link=" + device + ",raw,echo=0 tcp:127.0.0.1:" + tcpPort) { UseShellExecute = false });
+            for (int i = 0; i < 50 && !File.Exists(device); i++) Thread.Sleep(100);
+            return p;
+        }
+
+        /// <summary>The program's config pointed at the controller stand-in, as Program.Main builds it.</summary>
+        public static void UseController(int port, string user = "admin", string pass = "admin")
+        {
+            VeroComponents.Xml.XmlConfig x = new VeroComponents.Xml.XmlConfig(Path.Combine(ConfigDir, "config.xml"));
+            x.CreateIfMissing = true;
+            eCoalBase.Static.mainConfig = new eCoalBase.CFG.mainConfig(x);
+            eCoalBase.Static.mainConfig.AppDataPath = ConfigDir;
+            eCoalBase.Static.mainConfig.Connection.ETH_IP = "127.0.0.1";
+            eCoalBase.Static.mainConfig.Connection.ETH_Port = port;
+            eCoalBase.Static.mainConfig.Connection.ETH_User = user;
+            eCoalBase.Static.mainConfig.Connection.ETH_Pass = pass;
+        }
+
+        /// <summary>The UI thread's context that forms install; eCoal posts its events to it.</summary>
+        public static void UiThread()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
         public static void SetConfig(string section, string key, string value)

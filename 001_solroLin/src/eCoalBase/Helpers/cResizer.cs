@@ -1,0 +1,46 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace eCoalBase.Helpers
+{
+    /// <summary>
+    /// Skaluje kontrolki położone na obrazku razem z nim: położenia i rozmiary z chwili Add
+    /// odnoszą się do rozmiaru odniesienia podanego w konstruktorze.
+    /// </summary>
+    public class cResizer
+    {
+        readonly Size reference;
+        Size current;
+        readonly Dictionary<Control, Rectangle> controls = new Dictionary<Control, Rectangle>();
+
+        public cResizer(Size referenceSize)
+        {
+            reference = referenceSize;
+            current = referenceSize;
+        }
+
+        public void Add(Control c)
+        {
+            controls[c] = c.Bounds;
+        }
+
+        /// <summary>Przesuwa i skaluje dodane kontrolki do nowego rozmiaru obrazka.</summary>
+        public void Resize(Size newSize)
+        {
+            current = newSize;
+            foreach (KeyValuePair<Control, Rectangle> c in controls)
+            {
+                c.Key.Bounds = Resize(c.Value);
+            }
+        }
+
+        /// <summary>Prostokąt we współrzędnych odniesienia przeliczony na bieżący rozmiar.</summary>
+        public Rectangle Resize(Rectangle r)
+        {
+            double x = (double)current.Width / reference.Width;
+            double y = (double)current.Height / reference.Height;
+            return Rectangle.FromLTRB((int)(r.Left * x), (int)(r.Top * y), (int)(r.Right * x), (int)(r.Bottom * y));
+        }
+    }
+}
