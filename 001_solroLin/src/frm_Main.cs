@@ -8,10 +8,10 @@ using solroLin.Params;
 using solroLin.Flash;
 using System.Drawing;
 using System.IO;
-using dalleMexBase;
-using Helpers = dalleMexBase.Helpers;
-using Data = dalleMexBase.Data;
-using Command = dalleMexBase.Command;
+using eCoalBase;
+using Helpers = eCoalBase.Helpers;
+using Data = eCoalBase.Data;
+using Command = eCoalBase.Command;
 
 namespace solroLin
 {
@@ -48,7 +48,7 @@ namespace solroLin
     Dictionary<eGFXRect, Rectangle> GFXRect = new Dictionary<eGFXRect, Rectangle>();
     ePrivileges Privileges = ePrivileges.FreeAccess;
 
-    dalleMex dallemex;
+    eCoal dallemex;
 
     Data.data_Status Status = null;
     Data.data_Pompa Pompa = null;
@@ -84,12 +84,12 @@ namespace solroLin
       Updater.Main.Clean();
       this.Activate();
 
-      dallemex = new dalleMex();
+      dallemex = new eCoal();
       // Handlers are attached before Connect, so a Connected event raised during that call is not
       // missed.
-      dallemex.CommandCompleted += new dalleMex.GenericEventHandler<dalleMex.CommandCompletedEventArgs>(dallemex_CommandCompletedEvent);
-      dallemex.Connected += new dalleMex.GenericEventHandler<EventArgs>(dallemex_Connected);
-      dallemex.Disconnected += new dalleMex.GenericEventHandler<EventArgs>(dallemex_Disconnected);
+      dallemex.CommandCompleted += new eCoal.GenericEventHandler<eCoal.CommandCompletedEventArgs>(dallemex_CommandCompletedEvent);
+      dallemex.Connected += new eCoal.GenericEventHandler<EventArgs>(dallemex_Connected);
+      dallemex.Disconnected += new eCoal.GenericEventHandler<EventArgs>(dallemex_Disconnected);
 
       if (!dallemex.Connect()) tss_Alarm.Text = "Nie udało się połączyć ze sterownikiem !";
 
@@ -197,6 +197,50 @@ namespace solroLin
         AutoVersionCheck.Reset();
         }
 
+      }
+
+    /// <summary>
+    /// Reads the replies of every window, not only this one's, so the diagram, the setpoint texts
+    /// and the language checks also follow reads and writes made elsewhere. A write is shown with
+    /// the value it sent.
+    /// </summary>
+    private void dallemex_CommandCompletedEvent(object sender, eCoal.CommandCompletedEventArgs args)
+      {
+      Command.cCommand cmd = args.Command;
+      if (cmd.Status != Command.eCommandStatus.Executed) return;
+
+      switch (cmd.CommandName)
+        {
+        case Command.eCommandName.Login:
+          Privileges = (ePrivileges)((Data.data_P_OneByte)cmd.RcvData).Value;
+          InitServiceMode();
+          return;
+        case Command.eCommandName.BatchGetState:
+          Status = (Data.data_Status)cmd.RcvData;
+          pb_MocDmuchawy.Value = Math.Min((int)Status.MocDmuchawy, pb_MocDmuchawy.Maximum);
+          pictureBox1.Invalidate();
+          return;
+        case Command.eCommandName.GetDateTime:
+          tss_DateTime.Text = "Czas w sterowniku: " + cmd.RcvData.ToString();
+          return;
+        }
+
+      if (cmd.Cmd1 != 1 && cmd.Cmd1 != 2) return;
+      Data.IBaseData d = cmd.Cmd1 == 1 ? cmd.RcvData : cmd.SndData;
+      Command.CId p = new Command.CId(1, 0, cmd.Cmd3);
+      if (p == Command.CId.ZadTempCO) btn_CO.Text = d.ToString() + " °C";
+      if (p == Command.CId.ZadTempCWU) btn_CWU.Text = d.ToString() + " °C";
+      if (p == Command.CId.ZadPokojowa) btn_RegPokojowy.Text = d.ToString() + " °C";
+      if (p == Command.CId.ZadPodlogowa) btn_RegPodl.Text = d.ToString() + " °C";
+      if (p == new Command.CId(1, 0, 0x13)) Pompa = (Data.data_Pompa)d;
+      if (p == new Command.CId(1, 0, 0x60))
+        {
+        short lang = ((Data.data_P_short)d).Value;
+        tsmi_Language0.Checked = lang == 0;
+        tsmi_Language1.Checked = lang == 1;
+        tsmi_Language2.Checked = lang == 2;
+        tsmi_Language3.Checked = lang == 3;
+        }
       }
 
     int cDmuchawa;
@@ -368,7 +412,7 @@ namespace solroLin
         }
       switch (dallemex.ConnectionStatus)
         {
-        case eConnectionStatus.CommuniactionGood:
+        case eConnectionStatus.Connected:
           tss_Connect.Text = "Komunikacja poprawna. ";
           tss_Connect.BackColor = Color.FromKnownColor(KnownColor.Control);
           tss_Connect.ForeColor = Color.FromKnownColor(KnownColor.ControlText);
@@ -712,6 +756,9 @@ namespace solroLin
 
     private void pictureBox1_SizeChanged(object sender, EventArgs e)
       {
+      // Font autoscaling in InitializeComponent (another DPI or font) resizes the box before the
+      // resizer exists.
+      if (resizer != null)
       resizer.Resize(pictureBox1.Size);
       }
 
@@ -985,33 +1032,33 @@ namespace solroLin
     private void tsmi_Chart_Click(object sender, EventArgs e)
       {
       frm_Archive frm = (frm_Archive)forms.AddForm(typeof(frm_Archive));
-      frm.SelectPage(dalleMexBase.FileOperation.cArchiveBase.eArchiveType.Logi);
+      frm.SelectPage(eCoalBase.FileOperation.cArchiveBase.eArchiveType.Logi);
       }
     private void tsmi_ArchiveAlarms_Click(object sender, EventArgs e)
       {
       frm_Archive frm = (frm_Archive)forms.AddForm(typeof(frm_Archive));
-      frm.SelectPage(dalleMexBase.FileOperation.cArchiveBase.eArchiveType.Alarm);
+      frm.SelectPage(eCoalBase.FileOperation.cArchiveBase.eArchiveType.Alarm);
       }
     private void tsmi_ArchiveParams_Click(object sender, EventArgs e)
       {
       frm_Archive frm = (frm_Archive)forms.AddForm(typeof(frm_Archive));
-      frm.SelectPage(dalleMexBase.FileOperation.cArchiveBase.eArchiveType.ParamZmiany);
+      frm.SelectPage(eCoalBase.FileOperation.cArchiveBase.eArchiveType.ParamZmiany);
       }
     private void tsmi_ParamsInDay_Click(object sender, EventArgs e)
       {
       frm_Archive frm = (frm_Archive)forms.AddForm(typeof(frm_Archive));
-      frm.SelectPage(dalleMexBase.FileOperation.cArchiveBase.eArchiveType.Parametry1);
+      frm.SelectPage(eCoalBase.FileOperation.cArchiveBase.eArchiveType.Parametry1);
       
       }
     private void tsmi_BandwidthArchive_Click(object sender, EventArgs e)
       {
       frm_Archive frm = (frm_Archive)forms.AddForm(typeof(frm_Archive));
-      frm.SelectPage(dalleMexBase.FileOperation.cArchiveBase.eArchiveType.Pasmo);
+      frm.SelectPage(eCoalBase.FileOperation.cArchiveBase.eArchiveType.Pasmo);
       }
     private void tsmi_Access_Click(object sender, EventArgs e)
       {
       frm_Archive frm = (frm_Archive)forms.AddForm(typeof(frm_Archive));
-      frm.SelectPage(dalleMexBase.FileOperation.cArchiveBase.eArchiveType.Dostep);
+      frm.SelectPage(eCoalBase.FileOperation.cArchiveBase.eArchiveType.Dostep);
       }
     private void tsmi_ExportArchToFile_Click(object sender, EventArgs e)
       {
@@ -1155,7 +1202,7 @@ namespace solroLin
         {
         if (tsmi_SpeedConnect.DropDownItems[i].Tag != null)
           {
-          dalleMexBase.CFG.mainConfig.sConnection cmp = (dalleMexBase.CFG.mainConfig.sConnection)tsmi_SpeedConnect.DropDownItems[i].Tag;
+          eCoalBase.CFG.mainConfig.sConnection cmp = (eCoalBase.CFG.mainConfig.sConnection)tsmi_SpeedConnect.DropDownItems[i].Tag;
           ((ToolStripMenuItem)tsmi_SpeedConnect.DropDownItems[i]).Checked = Static.mainConfig.Connection.IsTheSameAs(cmp);
           }
         }
@@ -1168,7 +1215,7 @@ namespace solroLin
       dallemex.Disconnect();
       // Stores a clone, so later edits to the active connection do not change the saved list
       // entry. The config is saved before reconnecting.
-      Static.mainConfig.Connection = (dalleMexBase.CFG.mainConfig.sConnection)(((dalleMexBase.CFG.mainConfig.sConnection)((ToolStripDropDownItem)sender).Tag).Clone());
+      Static.mainConfig.Connection = (eCoalBase.CFG.mainConfig.sConnection)(((eCoalBase.CFG.mainConfig.sConnection)((ToolStripDropDownItem)sender).Tag).Clone());
       Static.mainConfig.Save();
       dallemex.Connect();
       CheckCurrentCon();

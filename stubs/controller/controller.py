@@ -8,12 +8,15 @@
 # Start (python3, standard library only):
 #   python3 stubs/controller/controller.py --port 5000 [--serial-port 5001] [--data DIR]
 #       [--version 0.0.2.5] [--www-version 1.0.0.0] [--boot-version 1.0.0.0] [--params-lost] [--coal 80]
+#       [--card DIR]
 #   --port         the Ethernet link: TCP on 127.0.0.1; the first frame must be the login (0,0,1).
 #   --serial-port  the RS232 cable: a second TCP port on 127.0.0.1, no login, full access. Join a pty
 #                  to it with: socat pty,link=/tmp/ttyECOAL,raw,echo=0 tcp:127.0.0.1:5001
 #   --data         folder holding params.txt and sensors.txt (default: this script's folder).
 #   --params-lost  GetParamStatus answers 1 (parameters lost) until CMD_PARAM_CONSISTENCY_CHK.
 #   --coal         coal level at start [%].
+#   --card         folder standing for the memory card (default: card/ beside this script); FileRead
+#                  (7,0,1) serves its files as they are, e.g. LOG/20261201.TXT.
 # Every frame received is printed, with its answer, as one line on stdout.
 import argparse
 import datetime
@@ -26,7 +29,7 @@ import threading
 import time
 
 START = 0xA5
-ACK, NAK_UNKNOWN, NAK_RANGE, NAK_DATA, NAK_RIGHTS, NAK_LOGIN = 0, 1, 2, 3, 4, 5
+ACK, NAK_UNKNOWN, NAK_RANGE, NAK_DATA, NAK_RIGHTS, NAK_LOGIN, NAK_NOFILE = 0, 1, 2, 3, 4, 5, 6
 LENGTHS = {'short': 2, 'double': 2, 'bool': 1, 'byte': 1, 'ip': 4, 'mac': 6, 'cred': 20, 'devid': 16, 'reg': 42}
 NUMERIC = ('short', 'double', 'bool', 'byte')
 SENSOR_STATES = {'ok': 0, 'disable': 1, 'error': 2}
@@ -129,6 +132,7 @@ class Controller:
         self.factory, self.service = dict(self.values), None
         self.versions = {2: args.version, 3: args.www_version, 4: args.boot_version}
         self.params_lost = args.params_lost
+        self.card = args.card
         self.flash_byte = 0                  # last value given to (5,0,0x13)
         self.mode, self.manual_out = 0, 0    # 0 automatic, 1 manual; outputs switched by hand
         self.clock_offset = datetime.timedelta(0)
@@ -154,6 +158,7 @@ class Controller:
             (5, 0, 1): (lambda d: bytes([self.params_lost]), None, False),
             (5, 0, 8): (lambda d: self.set(params_lost=0), None, True),
             (5, 0, 0x13): (lambda d: self.set(flash_byte=d[0]), 1, True),
+            (7, 0, 1): (self.read_file, None, False),
         }
         for n in (2, 3, 4):
             self.commands[(5, 0, n)] = (lambda d, n=n: self.versions[n], None, False)
@@ -330,6 +335,22 @@ class Controller:
             return NAK_DATA
         return self.set(clock_offset=t - datetime.datetime.now().replace(microsecond=0))
 
+    def read_file(self, d):
+        """FileRead, data_FileChunk: offset (UInt32), max length (UInt16), name on the card (ASCII)
+        -> file size (UInt32) and at most 1024 of its bytes from the offset; NAK 6 when missing."""
+        if len(d) < 7:
+            return NAK_DATA
+        offset, most = struct.unpack_from('<IH', d)
+        parts = d[6:].decode('ascii', 'replace').split('/')
+        if any(p in ('', '.', '..') or '\\' in p for p in parts):
+            return NAK_DATA
+        path = os.path.join(self.card, *parts)
+        if not os.path.isfile(path):
+            return NAK_NOFILE
+        with open(path, 'rb') as f:
+            data = f.read()
+        return struct.pack('<I', len(data)) + data[offset:offset + min(most, 1024)]
+
     def restart(self):
         """After answering Restart: every Ethernet client is dropped (it reconnects and logs in again).
         The cable (serial port) stays open, since socat would end with it."""
@@ -395,7 +416,8 @@ def run_session(ctrl, conn, name, serial):
             status, reply, action = ctrl.handle(s, c1, c2, c3, data)
             conn.sendall(build_frame(c1, c2, c3, status, reply))
             log('%s <- (%d,%d,0x%02X) %s -> %s %s' % (name, c1, c2, c3, data.hex() or '-',
-                                                     'ACK' if status == ACK else 'NAK %d' % status, reply.hex()))
+                                                     'ACK' if status == ACK else 'NAK %d' % status,
+                                                     reply.hex() if len(reply) <= 64 else reply[:64].hex() + '... (%d bytes)' % len(reply)))
             if action == 'restart':
                 log('restart: dropping the Ethernet clients')
                 ctrl.restart()
@@ -434,6 +456,8 @@ def main():
     ap.add_argument('--boot-version', type=version, default=version('1.0.0.0'), help='boot loader version')
     ap.add_argument('--params-lost', action='store_true', help='start with the parameters reported lost')
     ap.add_argument('--coal', type=float, default=80.0, help='coal level at start [%%]')
+    ap.add_argument('--card', default=os.path.join(os.path.dirname(os.path.abspath(__file__)), 'card'),
+                    help='folder standing for the memory card')
     args = ap.parse_args()
     args.params_lost = int(args.params_lost)
     ctrl = Controller(args)

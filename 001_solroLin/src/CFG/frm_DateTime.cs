@@ -213,8 +213,8 @@ namespace solroLin.CFG
     private void ecoal_CommandCompleted(object sender, eCoal.CommandCompletedEventArgs args)
     {
       //wyciągnięcie czasu z modułu
-      if (args.Command.Cid == Command.CId.FromCmdName(Command.eCommandName._P_TimeDate) &&
-          args.Command.Status == Command.eCommandStatus.Accepted)
+      if (args.Command.Cid == Command.CId.FromCmdName(Command.eCommandName.GetDateTime) &&
+          args.Command.Status == Command.eCommandStatus.Executed)
       {
         DateTime dt = ((Data.data_P_TimeDate)args.Command.RcvData).DateAndTime;
         lab_DateTime.Text = dt.ToString("HH:mm:ss   dd MMMM yyyy");
@@ -232,7 +232,7 @@ namespace solroLin.CFG
     private void tm_Refresh_Tick(object sender, EventArgs e)
     {
       //pobieranie czasu z modułu
-      ecoal.SendNow(Command.cCommand.GetCmd(Command.eCommandName._P_TimeDate));
+      ecoal.SendNow(Command.cCommand.GetCmd(Command.eCommandName.GetDateTime));
     }
 
     private void btn_SetCurrentTimeDate_Click(object sender, EventArgs e)

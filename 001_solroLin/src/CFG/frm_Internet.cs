@@ -33,10 +33,10 @@ namespace solroLin.CFG
             // C counts outstanding tagged commands and drops on failures too. Once it reaches zero
             // the status is cleared and groupBox1 is enabled again.
             C--;
-            if (C <= 0) { Status(eCoalBase.eLogType.Public, " ", false); }
+            if (C <= 0) { Status(eCoalBase.eLogType.Info, " ", false); }
 
 
-            if (args.Command.Status != eCoalBase.Command.eCommandStatus.Ok)
+            if (args.Command.Status != eCoalBase.Command.eCommandStatus.Executed)
             {
                 // A failed write (Cmd1 2) marks the field it belongs to; codes without a field
                 // here leave no error icon.
@@ -74,7 +74,7 @@ namespace solroLin.CFG
             else
             {
 
-                if (args.Command.Status == eCoalBase.Command.eCommandStatus.Ok)
+                if (args.Command.Status == eCoalBase.Command.eCommandStatus.Executed)
                 {
                     #region Aktualizacja parametrów
                     if (args.Command.Cmd1 == 1)
@@ -172,7 +172,7 @@ namespace solroLin.CFG
             switch (T)
             {
                 case eCoalBase.eLogType.Error: tss_Status.BackColor = System.Drawing.Color.Red; break;
-                case eCoalBase.eLogType.Public: tss_Status.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Control); break;
+                case eCoalBase.eLogType.Info: tss_Status.BackColor = System.Drawing.Color.FromKnownColor(System.Drawing.KnownColor.Control); break;
 
             }
 
@@ -186,7 +186,7 @@ namespace solroLin.CFG
             // Must equal the number of Send calls below, or the status is never cleared or is
             // cleared too early.
             C = 10;
-            Status(eCoalBase.eLogType.Public, "Odczyt parametrów...", true);
+            Status(eCoalBase.eLogType.Info, "Odczyt parametrów...", true);
 
             ecoal.Send(eCoalBase.Command.cCommand.GetCmd(new eCoalBase.Command.CId(1, 0, 0x2D)), false, IDT);
             ecoal.Send(eCoalBase.Command.cCommand.GetCmd(new eCoalBase.Command.CId(1, 0, 0x2E)), false, IDT);
@@ -430,7 +430,7 @@ namespace solroLin.CFG
                 // The restart is sent last, after all the writes, and is not counted in C.
                 ecoal.Send(eCoalBase.Command.cCommand.GetCmd(eCoalBase.Command.eCommandName.Restart));
                 // Locks the fields until every counted write has completed.
-                Status(eCoalBase.eLogType.Public, "Zapis parametrów...", true);
+                Status(eCoalBase.eLogType.Info, "Zapis parametrów...", true);
 
             }
 

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using eCoalBase;
+using Command = eCoalBase.Command;
+using Data = eCoalBase.Data;
 
 namespace solroLin.CFG
 {
@@ -43,9 +45,9 @@ namespace solroLin.CFG
             // tag are handled.
             if (args.Command.ID == IDT)
             {
-                if (args.Command.Status == Command.eCommandStatus.RECV)
+                if (args.Command.Status == Command.eCommandStatus.Executed)
                 {
-                    C--; if (C <= 0) Status(eLogType.INFO, " ", false);
+                    C--; if (C <= 0) Status(eLogType.Info, " ", false);
                     // Read replies 0x01,0x00,n fill nud_Param(n+1). Save replies (0x02) match none
                     // of these, so the editors keep the value the user entered.
                     if(args.Command.IsCmd(0x01,0x00,0x00))
@@ -72,7 +74,7 @@ namespace solroLin.CFG
                     if (args.Command.IsCmd(0x01, 0x00, 0x07))
                         SetCtr(nud_Param8, args.Command.RcvData);
 
-                    if (args.Command.Cid == Command.CId.FromCmdName(Command.eCommandName.CB_STATUS)) 
+                    if (args.Command.Cid == Command.CId.FromCmdName(Command.eCommandName.BatchGetState)) 
                     {
                         // Shown instead of a reading whenever the sensor state is not OK.
                         String W = "Brak czujn.";
@@ -89,7 +91,7 @@ namespace solroLin.CFG
                         lab_Param8.Text = (V.TEMP_SPALIN.State == Data.data_Status.AI_STATE.OK) ? V.TEMP_SPALIN.Value.ToString("0.0") : W;
                     }
                 }
-                else Status(eLogType.ERROR, "Błąd: Nie można odczytać: " + args.Command.ToString(), true);
+                else Status(eLogType.Error, "Błąd: Nie można odczytać: " + args.Command.ToString(), true);
             }
         }
 
@@ -112,8 +114,8 @@ namespace solroLin.CFG
             groupBox1.Enabled = !Lock;
             switch (T)
             {
-                case eLogType.ERROR: tss_Status.BackColor = Color.Red; break;
-                case eLogType.INFO: tss_Status.BackColor = Color.FromKnownColor(KnownColor.Control); break;
+                case eLogType.Error: tss_Status.BackColor = Color.Red; break;
+                case eLogType.Info: tss_Status.BackColor = Color.FromKnownColor(KnownColor.Control); break;
             }
             tss_Status.Text = Text;
         }
@@ -121,7 +123,7 @@ namespace solroLin.CFG
         private void ReadParam()
         {
             // 8 must equal the number of requests sent below.
-            C = 8; Status(eLogType.INFO, "Odczyt parametrów...", true);
+            C = 8; Status(eLogType.Info, "Odczyt parametrów...", true);
             nud_Param1.BackColor = Color.FromArgb(200,200,200);
             nud_Param2.BackColor = Color.FromArgb(200, 200, 200);
             nud_Param3.BackColor = Color.FromArgb(200, 200, 200);
@@ -144,7 +146,7 @@ namespace solroLin.CFG
         private void SaveParam()
         {
             // 8 must equal the number of writes sent below.
-            C = 8; Status(eLogType.INFO, "Zapis parametrów...", true);
+            C = 8; Status(eLogType.Info, "Zapis parametrów...", true);
             // Offsets have one decimal place, so a value of 1.5 is sent as the double 1.5.
             ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(0x02, 0x00, 0x00), new Data.data_P_double((Double)nud_Param1.Value)),IDT);
             ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(0x02, 0x00, 0x01), new Data.data_P_double((Double)nud_Param2.Value)),IDT);
@@ -179,7 +181,7 @@ namespace solroLin.CFG
         private void tm_Refresh_Tick(object sender, EventArgs e)
         {
             // Fires every 500 ms, as set by the timer Interval.
-            ecoal.Send(Command.cCommand.GetCmd(Command.eCommandName.CB_STATUS), true, IDT);
+            ecoal.Send(Command.cCommand.GetCmd(Command.eCommandName.BatchGetState), true, IDT);
         }
 
         private void btn_ResetAll_Click(object sender, EventArgs e)

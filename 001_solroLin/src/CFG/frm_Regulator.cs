@@ -8,6 +8,7 @@ using VeroComponents.Controls;
 using eCoalBase;
 using eCoalBase.Command;
 using eCoalBase.Data;
+using Command = eCoalBase.Command;
 
 namespace solroLin.CFG
 {

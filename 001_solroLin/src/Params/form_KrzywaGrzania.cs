@@ -4,6 +4,7 @@ using eCoalBase;
 using eCoalBase.Command;
 using eCoalBase.Data;
 using Steema.TeeChart;
+using Command = eCoalBase.Command;
 
 namespace solroLin.Params
 {
@@ -15,10 +16,10 @@ namespace solroLin.Params
         /// </summary>
         private string IDT = System.DateTime.Now.ToString("yyyyMMddHHmmssfffff");
         private int C;
-        private Styles.Line WykresD = new Styles.Line();
-        private Styles.Line WykresN = new Styles.Line();
-        private Styles.Line WykresMin = new Styles.Line();
-        private Styles.Line WykresMax = new Styles.Line();
+        private Steema.TeeChart.Styles.Line WykresD = new Steema.TeeChart.Styles.Line();
+        private Steema.TeeChart.Styles.Line WykresN = new Steema.TeeChart.Styles.Line();
+        private Steema.TeeChart.Styles.Line WykresMin = new Steema.TeeChart.Styles.Line();
+        private Steema.TeeChart.Styles.Line WykresMax = new Steema.TeeChart.Styles.Line();
 
         /// <summary>
         /// Defaults until the reply for 40 sets the regulation range.
@@ -98,7 +99,7 @@ namespace solroLin.Params
                 // error reply is handled after that unlock and locks the panel again.
                 C--;
                 if (C <= 0) { Status(eLogType.Info, " ", false); }
-                if (args.Command.Status == Command.eCommandStatus.Received)
+                if (args.Command.Status == Command.eCommandStatus.Executed)
                 {
 
                     if (args.Command.Cid == new Command.CId(1, 0, 40)) { TempMax = ((data_P_short)args.Command.RcvData).Maximum; TempMin = ((data_P_short)args.Command.RcvData).Minimum; }
@@ -134,7 +135,7 @@ namespace solroLin.Params
                 }
                 else
                 {
-                    Status(eLogType.Err, "Błąd: Nie można odczytać: " + args.Command.ToString(), true);
+                    Status(eLogType.Error, "Błąd: Nie można odczytać: " + args.Command.ToString(), true);
                 }
             }
         }
@@ -145,7 +146,7 @@ namespace solroLin.Params
             groupBox2.Enabled = !Lock;
             switch (T)
             {
-                case eLogType.Err: tss_Status.BackColor = Color.Red; break;
+                case eLogType.Error: tss_Status.BackColor = Color.Red; break;
                 case eLogType.Info: tss_Status.BackColor = Color.FromKnownColor(KnownColor.Control); break;
             }
             tss_Status.Text = Text;

@@ -39,10 +39,10 @@ namespace solroLin.Params
         void ecoal_CommandCompleted(object sender, eCoal.CommandCompletedEventArgs args)
         {
             if (args.Command.CommandName == eCoalBase.Command.eCommandName.CMD_PROGRAM &&
-                args.Command.Status == eCoalBase.Command.eCommandStatus.OK &&
+                args.Command.Status == eCoalBase.Command.eCommandStatus.Executed &&
                 args.Command.ID == IDT)
             {
-                ecoal.SendNow(eCoalBase.Command.cCommand.GetCmd(eCoalBase.Command.eCommandName.CMD_RESET), IDT);
+                ecoal.SendNow(eCoalBase.Command.cCommand.GetCmd(eCoalBase.Command.eCommandName.Restart), IDT);
             }
         }
 

@@ -54,7 +54,7 @@ namespace solroLin.Params
                 {
                     // Called with Lock false, this re-enables the groups and buttons once the last
                     // expected reply has arrived.
-                    this.Status(eLogType.None, " ", false);
+                    this.Status(eLogType.Info, " ", false);
                     this.toolStripProgressBar1.Visible = false;
                 }
                 if (args.Command.Status == Command.eCommandStatus.Executed)
@@ -285,7 +285,7 @@ namespace solroLin.Params
                 case eLogType.Error:
                     this.tss_Status.BackColor = System.Drawing.Color.Red;
                     break;
-                case eLogType.None:
+                case eLogType.Info:
                     this.tss_Status.BackColor = System.Drawing.SystemColors.Control;
                     break;
             }
@@ -392,7 +392,7 @@ namespace solroLin.Params
             this.ProgresInit(23);
             // Locks editing until all 23 replies are counted, so values cannot be changed while
             // they are being filled in.
-            this.Status(eLogType.None, "Odczyt parametrów...", true);
+            this.Status(eLogType.Info, "Odczyt parametrów...", true);
             this.ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(1, 0, 9)), this.IDT);
             this.ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(1, 0, 10)), this.IDT);
             this.ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(1, 0, 11)), this.IDT);
@@ -426,7 +426,7 @@ namespace solroLin.Params
             // The count must equal the 23 SendNow calls below, for the same reason as in
             // ParamLoad.
             this.ProgresInit(23);
-            this.Status(eLogType.None, "Zapis parametrów...", true);
+            this.Status(eLogType.Info, "Zapis parametrów...", true);
             // The decimal-to-short cast truncates toward zero. These controls have no decimal
             // places, so their values are already whole.
             this.ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(2, 0, 9), new Data.data_P_short((short)this.nud_9.Value)), this.IDT);

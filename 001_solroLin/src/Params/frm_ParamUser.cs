@@ -106,7 +106,7 @@ namespace solroLin.Params
                     this.Status(eLogType.Info, " ", false);
                     this.toolStripProgressBar1.Visible = false;
                 }
-                if (args.Command.Status == eCommandStatus.ACK)
+                if (args.Command.Status == eCommandStatus.Executed)
                 {
                     // Each branch compares against the read ids that ParamLoad sends (first part
                     // 1). The ids that ParamSave sends start with 2.

@@ -4,7 +4,8 @@
  *   bajt 0      0xA5     początek ramki
  *   bajty 1-2   LEN      UInt16 little-endian: liczba bajtów od CMD1 do końca DATA (4 + długość DATA)
  *   bajt 3      CMD1     grupa: 0 sesja, 1 odczyt parametru CMD3, 2 zapis parametru CMD3,
- *                        3 status i sterowanie, 4 zdarzenia i zestawy parametrów, 5 system
+ *                        3 status i sterowanie, 4 zdarzenia i zestawy parametrów, 5 system,
+ *                        7 pliki na karcie pamięci (7,0,1 odczyt fragmentu: data_FileChunk; NAK 6 = brak pliku)
  *   bajt 4      CMD2
  *   bajt 5      CMD3
  *   bajt 6      STATUS   w zapytaniu 0; w odpowiedzi 0 = wykonano, inaczej kod odmowy (NAK):
@@ -365,6 +366,8 @@ namespace eCoalBase
                 }
             }
             Complete(c);
+            // Po zerwaniu łącza czekające komendy kończą się od razu, bez czekania na ponowne połączenie.
+            if (link == null) FailQueued();
         }
 
         static bool IsTimeout(Exception ex)

@@ -84,7 +84,8 @@ namespace eCoalBase.Command
         GetWWWVersion = 0x050003,
         GetBootVersion = 0x050004,
         CMD_PARAM_CONSISTENCY_CHK = 0x050008,
-        BatchGetParams = 0x060000
+        BatchGetParams = 0x060000,
+        FileRead = 0x070001
     }
 
     public enum eCommandStatus

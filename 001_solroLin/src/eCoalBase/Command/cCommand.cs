@@ -23,7 +23,8 @@ namespace eCoalBase.Command
             { eCommandName.GetParamStatus, typeof(data_P_OneByte) },
             { eCommandName.GetProgramVersion, typeof(data_Version) },
             { eCommandName.GetWWWVersion, typeof(data_Version) },
-            { eCommandName.GetBootVersion, typeof(data_Version) }
+            { eCommandName.GetBootVersion, typeof(data_Version) },
+            { eCommandName.FileRead, typeof(data_FileChunk) }
         };
 
         /// <summary>Komendy wysyłane jako kilka odczytów; każdy kończy się osobno.</summary>
@@ -53,6 +54,17 @@ namespace eCoalBase.Command
         static void AddParams(Type t, params byte[] n)
         {
             foreach (byte b in n) Params.Add(b, t);
+        }
+
+        /// <summary>Numery wszystkich parametrów znanych programowi, rosnąco.</summary>
+        internal static List<byte> ParamNumbers
+        {
+            get
+            {
+                List<byte> l = new List<byte>(Params.Keys);
+                l.Sort();
+                return l;
+            }
         }
 
         readonly CId cid;
