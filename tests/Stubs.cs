@@ -114,6 +114,11 @@ namespace Tests
             return until();
         }
 
+        public static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(o, args);
+        }
+
         public static T Field<T>(object o, string name)
         {
             return (T)o.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(o);

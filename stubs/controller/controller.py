@@ -17,6 +17,10 @@
 #   --coal         coal level at start [%].
 #   --card         folder standing for the memory card (default: card/ beside this script); FileRead
 #                  (7,0,1) serves its files as they are, e.g. LOG/20261201.TXT.
+#   --boot-fault   silent: after the reset into the boot loader the controller never answers;
+#                  crc: the boot loader writes one bit of the image wrong (its checksum then fails).
+# The cable also takes a new program (boot loader exchange described at the top of eCoal.cs; the
+# stand-in's image holds its version in its first 4 bytes) and a new WWW page (5,0x20,n).
 # Every frame received is printed, with its answer, as one line on stdout.
 import argparse
 import datetime
@@ -27,6 +31,7 @@ import struct
 import sys
 import threading
 import time
+import zlib
 
 START = 0xA5
 ACK, NAK_UNKNOWN, NAK_RANGE, NAK_DATA, NAK_RIGHTS, NAK_LOGIN, NAK_NOFILE = 0, 1, 2, 3, 4, 5, 6
@@ -165,6 +170,7 @@ class Controller:
         for bit in range(5):  # SetWYK*: the output bit switched in manual mode
             self.commands[(3, 0, 0x10 + bit)] = (lambda d, bit=bit: self.set(
                 manual_out=self.manual_out & ~(1 << bit) | d[0] << bit) if d[0] <= 1 else NAK_RANGE, 1, True)
+        self.init_flash(args)  # boot loader and WWW page upload: their section below
 
     def set(self, **state):
         self.__dict__.update(state)
@@ -236,6 +242,8 @@ class Controller:
         """One request -> (status, reply data, action after answering: None, 'close' or 'restart')."""
         with self.lock:
             self.advance()
+            if s.serial and self.boot is not None:
+                return self.bootloader(c1, c2, c3, data)
             if (c1, c2, c3) == (0, 0, 1):
                 return self.login(s, data)
             if s.priv is None:
@@ -362,6 +370,95 @@ class Controller:
                     except OSError:
                         pass
 
+    # --- boot loader and WWW page upload (boot loader exchange: top of eCoal.cs) ------------------
+    BOOT_RESET_S = 0.5      # silent after the reset, while the boot loader starts
+    BOOT_PAGE = 256         # bytes in a page
+    BOOT_PAGE_S = 0.02      # writing one page
+    BOOT_FLASH = 128 * 1024  # room for the program
+    WWW_MAX = 64 * 1024     # room for the WWW page
+
+    def init_flash(self, args):
+        self.boot = None            # None: the program runs; else the boot loader's state
+        self.boot_fault = args.boot_fault
+        self.program_whole = True   # False from erasing until a new image passes its checksum
+        self.www, self.www_page = None, b''  # upload in progress [version, size, bytes]; the page
+        self.commands[(5, 0, 0x20)] = (self.reset_to_boot, None, True)
+        self.commands[(5, 0x20, 0)] = (self.www_start, 8, True)
+        self.commands[(5, 0x20, 1)] = (self.www_chunk, None, True)
+        self.commands[(5, 0x20, 2)] = (self.www_finish, 0, True)
+
+    def reset_to_boot(self, d):
+        log('reset into the boot loader')
+        self.boot = {'ready': time.monotonic() + self.BOOT_RESET_S, 'size': 0, 'crc': 0, 'image': None}
+        return ACK
+
+    def bootloader(self, c1, c2, c3, data):
+        """A frame on the cable while the boot loader runs -> (status, or None for no answer, data, None)."""
+        b = self.boot
+        if self.boot_fault == 'silent' or time.monotonic() < b['ready']:
+            return None, b'', None
+        cmd = (c1, c2, c3)
+        if cmd == (5, 0, 0x20):  # reset: the boot loader already runs
+            return ACK, b'', None
+        if cmd == (5, 0x10, 0):  # hello: the boot loader's version
+            return ACK, self.versions[4], None
+        if cmd == (5, 0x10, 1):  # start: UInt32 size, UInt32 CRC-32; erases the program
+            if len(data) != 8 or not 0 < struct.unpack('<I', data[:4])[0] <= self.BOOT_FLASH:
+                return NAK_DATA, b'', None
+            size, crc = struct.unpack('<II', data)
+            b.update(size=size, crc=crc, image=bytearray(b'\xff' * size))
+            self.program_whole = False
+            return ACK, b'', None
+        if cmd == (5, 0x10, 2):  # page: UInt16 number, then its bytes
+            if b['image'] is None or not 2 < len(data) <= self.BOOT_PAGE + 2:
+                return NAK_DATA, b'', None
+            at, page = struct.unpack('<H', data[:2])[0] * self.BOOT_PAGE, bytearray(data[2:])
+            if at + len(page) > b['size']:
+                return NAK_DATA, b'', None
+            if self.boot_fault == 'crc' and at == self.BOOT_PAGE:  # a faulty cell in page 1
+                page[0] ^= 1
+            b['image'][at:at + len(page)] = page
+            time.sleep(self.BOOT_PAGE_S)
+            return ACK, b'', None
+        if cmd == (5, 0x10, 3):  # finish: the checksum of what was written, then the new program runs
+            if b['image'] is None or zlib.crc32(b['image']) != b['crc']:
+                return NAK_DATA, b'', None
+            self.versions[2] = bytes(b['image'][:4])
+            self.values, self.params_lost = dict(self.factory), 1  # a new program starts from the factory set
+            self.boot, self.program_whole = None, True
+            log('new program %s runs' % '.'.join(str(x) for x in self.versions[2]))
+            return ACK, b'', None
+        if cmd == (5, 0x10, 4):  # exit: back to the program, if it is whole
+            if not self.program_whole:
+                return 6, b'', None
+            self.boot = None
+            return ACK, b'', None
+        return NAK_UNKNOWN, b'', None
+
+    def www_start(self, d):
+        """(5,0x20,0): the page's version (4 bytes) and UInt32 size; (5,0x20,1) chunks follow in order."""
+        size = struct.unpack('<I', d[4:])[0]
+        if not 0 < size <= self.WWW_MAX:
+            return NAK_DATA
+        self.www = [bytes(d[:4]), size, bytearray()]
+        return ACK
+
+    def www_chunk(self, d):
+        """(5,0x20,1): UInt32 offset, then the bytes."""
+        if self.www is None or len(d) < 5 or struct.unpack('<I', d[:4])[0] != len(self.www[2]) \
+                or len(self.www[2]) + len(d) - 4 > self.www[1]:
+            return NAK_DATA
+        self.www[2] += d[4:]
+        return ACK
+
+    def www_finish(self, d):
+        """(5,0x20,2): the whole page came: it replaces the old one, with its version."""
+        if self.www is None or len(self.www[2]) != self.www[1]:
+            return NAK_DATA
+        self.versions[3], self.www_page, self.www = self.www[0], bytes(self.www[2]), None
+        log('new WWW page %s, %d bytes' % ('.'.join(str(x) for x in self.versions[3]), len(self.www_page)))
+        return ACK
+
 
 # --- link -----------------------------------------------------------------------------------------
 def build_frame(c1, c2, c3, status, data):
@@ -414,6 +511,9 @@ def run_session(ctrl, conn, name, serial):
                 continue
             c1, c2, c3, data = fr
             status, reply, action = ctrl.handle(s, c1, c2, c3, data)
+            if status is None:  # the boot loader is restarting (or told to stay silent): no answer
+                log('%s <- (%d,%d,0x%02X) not answered' % (name, c1, c2, c3))
+                continue
             conn.sendall(build_frame(c1, c2, c3, status, reply))
             log('%s <- (%d,%d,0x%02X) %s -> %s %s' % (name, c1, c2, c3, data.hex() or '-',
                                                      'ACK' if status == ACK else 'NAK %d' % status,
@@ -456,6 +556,7 @@ def main():
     ap.add_argument('--boot-version', type=version, default=version('1.0.0.0'), help='boot loader version')
     ap.add_argument('--params-lost', action='store_true', help='start with the parameters reported lost')
     ap.add_argument('--coal', type=float, default=80.0, help='coal level at start [%%]')
+    ap.add_argument('--boot-fault', choices=('silent', 'crc'), help='make the boot loader fail (see the top of this file)')
     ap.add_argument('--card', default=os.path.join(os.path.dirname(os.path.abspath(__file__)), 'card'),
                     help='folder standing for the memory card')
     args = ap.parse_args()

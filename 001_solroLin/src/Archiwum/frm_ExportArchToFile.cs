@@ -7,7 +7,7 @@ using System.Net;
 using System.Collections.Generic;
 using eCoalBase;
 using eCoalBase.FileOperation;
-using eCoalBase.Static;
+using static eCoalBase.Static;
 using GlacialComponents.Controls;
 
 namespace solroLin.Archiwum
@@ -91,7 +91,7 @@ namespace solroLin.Archiwum
 
 		private void downloader_OperationAbort(object sender, EventArgs args)
 		{
-			SetStatus("Operacja przerwana.", eLogType.OK);
+			SetStatus("Operacja przerwana.", eLogType.Info);
 			progressBar1.Value = 0;
 			gb_Main.Enabled = true;
 			btn_Start.Enabled = true;
@@ -104,13 +104,13 @@ namespace solroLin.Archiwum
 			// non-empty zip.
 			if (check_SendFile.Checked && downloader.ZipData != null && downloader.ZipData.Length > 0)
 			{
-				SetStatus("Wysyłanie danych na serwer... ", eLogType.OK);
+				SetStatus("Wysyłanie danych na serwer... ", eLogType.Info);
 				// The remote name carries the local time to the second and the product version, so
 				// each upload gets its own name.
 				UploadFile("FTP_LOGIN", "FTP_PASSWORD", downloader.ZipData, "ARCH_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + System.Windows.Forms.Application.ProductVersion + ".zip");
 			}
 
-			SetStatus("Operacja zakończona.", eLogType.OK);
+			SetStatus("Operacja zakończona.", eLogType.Info);
 			progressBar1.Value = 0;
 			gb_Main.Enabled = true;
 			btn_Start.Enabled = true;
@@ -133,7 +133,7 @@ namespace solroLin.Archiwum
 		{
 			// This is called on every file state change and rebuilds the whole list from the
 			// downloader.
-			SetStatus("Kopiowanie pliku z karty pamięci... " + downloader.CurrentFile + " [" + downloader[downloader.Index].PercentComplette.ToString() + " %]", eLogType.OK);
+			SetStatus("Kopiowanie pliku z karty pamięci... " + downloader.CurrentFile + " [" + downloader[downloader.Index].PercentComplette.ToString() + " %]", eLogType.Info);
 			progressBar1.Value = downloader.PercentComplette;
 
 			gl_FileList.Items.Clear();
@@ -185,7 +185,7 @@ namespace solroLin.Archiwum
 			{
 				case eLogType.Error: lab_Status.BackColor = System.Drawing.Color.FromArgb(255, 200, 200);
 					break;
-				case eLogType.OK: lab_Status.BackColor = SystemColors.Control;
+				case eLogType.Info: lab_Status.BackColor = SystemColors.Control;
 					break;
 				default: lab_Status.BackColor = SystemColors.Info;
 					break;
@@ -220,7 +220,7 @@ namespace solroLin.Archiwum
 			btn_Start.Enabled = false;
 			btn_Abort.Enabled = true;
 
-			SetStatus("Przygotowywanie do kopiowania...", eLogType.OK);
+			SetStatus("Przygotowywanie do kopiowania...", eLogType.Info);
 			// Files from a previous run are dropped before the new range is queued.
 			downloader.Clear();
 
@@ -281,7 +281,7 @@ namespace solroLin.Archiwum
 
 		private bool UploadFile(string Login, string Pass, byte[] data, string remotefile)
 		{
-			FtpWebRequest f = (FtpWebRequest)WebRequest.Create("ftp://upload.example/" + remotefile);
+			FtpWebRequest f = (FtpWebRequest)WebRequest.Create(mainConfig.CFG.GetValue("Service", "ArchiveFtp", "ftp://upload.example/") + remotefile);
 			f.Method = System.Net.WebRequestMethods.Ftp.UploadFile;
 			f.Credentials = new NetworkCredential(Login, Pass);
 			f.UsePassive = true;
@@ -300,7 +300,7 @@ namespace solroLin.Archiwum
 			{
 				if (Abort)
 				{
-					SetStatus("Operacja została przerwana", eLogType.OK);
+					SetStatus("Operacja została przerwana", eLogType.Info);
 					break;
 				}
 				else

@@ -72,7 +72,7 @@ namespace solroLin.Flash
 
 		void ecoal_CommandCompleted(object sender, eCoal.CommandCompletedEventArgs args)
 		{
-			if (args.Command.Status == eCoalBase.Command.eCommandStatus.CMPL)
+			if (args.Command.Status == eCoalBase.Command.eCommandStatus.Executed)
 			{
 				if (args.Command.ID == IDT)
 				{
@@ -107,7 +107,7 @@ namespace solroLin.Flash
 						}
 					}
 
-					if (args.Command.Cid == new eCoalBase.Command.CId(2, 0, 20) && args.Command.Status == eCoalBase.Command.eCommandStatus.CMPL)
+					if (args.Command.Cid == new eCoalBase.Command.CId(2, 0, 20) && args.Command.Status == eCoalBase.Command.eCommandStatus.Executed)
 					{
 						ecoal.SendNow(cCommand.GetCmd((eCommandName)0x50000));
 					}
@@ -332,6 +332,7 @@ namespace solroLin.Flash
 
 			if (FF != null)
 			{
+				DisplayInfoAboutFlash_(FF);
 				if (FF.versionPC > new Version(Application.ProductVersion))
 				{
 					MessageBox.Show("Wersja oprogramowania, którą chcesz zaprogramować sterownik nie współpracuje z Twoją wersja programu na PC. Proszę najpierw zaktualizować program PC.", "Uwaga !", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -440,7 +441,7 @@ namespace solroLin.Flash
 
 			if (ParamList.Mode == eCoalBase.Parametr.eMode.Write)
 			{
-				int s = ParamList.ParamList.CountByStatus(eCoalBase.Parametr.eParamStatus.Write);
+				int s = ParamList.ParamList.CountByStatus(eCoalBase.Parametr.eParamStatus.confirmed);
 				int c = ParamList.ParamList.Count;
 
 				// If any parameter was not written, the user is sent to manual import and the
@@ -480,7 +481,7 @@ namespace solroLin.Flash
 
 				ParamList.ReadAll(true);
 			}
-			else if (ecoal.ConnectionStatus == eConnectionStatus.Error)
+			else if (ecoal.ConnectionStatus == eConnectionStatus.NoConnection)
 			{
 				if (MessageBox.Show("Uwaga ! Nie można połączyć się ze sterownikiem w celu wykonania kopii parametrów ! Wykonaj kopie parametrów ręcznie.\nCzy chcesz kontynuować bez wykonania kopii parametrów ?",
 					"Uwaga !", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == System.Windows.Forms.DialogResult.Yes)

@@ -19,6 +19,18 @@
  * Przez Ethernet pierwszą ramką jest logowanie (0,0,1) z danymi data_Credentials; odpowiedź niesie
  * 1 bajt uprawnień (ePrivileges), a NAK 5 oznacza odrzucony login. Przez RS232 nie ma logowania.
  * Brak odpowiedzi przez 2 s kończy komendę ze statusem Timeout.
+ *
+ * Programowanie sterownika (Flash, tylko RS232; każdy stan cFlash.eState zgłasza FlashEvent): program
+ * sterownika odpowiada ACK na (5,0,0x20) i przechodzi do bootloadera (Reset). Bootloader po starcie
+ * odpowiada ACK z 4 bajtami swojej wersji na (5,0x10,0); PC ponawia tę ramkę co 250 ms, najwyżej 10 s
+ * (WaitForDevice, potem FlashMode). (5,0x10,1) z UInt32 rozmiarem i UInt32 CRC-32 obrazu kasuje
+ * pamięć programu (PreBuldinng, po ACK StartBootloading). (5,0x10,2) z UInt16 numerem strony i jej
+ * bajtami (po 256, ostatnia krótsza) zapisuje stronę (Bootloading). (5,0x10,3) kończy: bootloader
+ * liczy CRC-32 zapisanego obrazu; przy zgodności odpowiada ACK i uruchamia nowy program (FinishOK),
+ * inaczej NAK 3 i zostaje w bootloaderze (FinishWrongCRC; tak samo NAK na start lub stronę).
+ * (5,0x10,4) opuszcza bootloader bez programowania (FlashExit); NAK 6, gdy obraz programu nie jest
+ * cały. Brak odpowiedzi bootloadera (2 s, na kasowanie 10 s) kończy programowanie (FinishTimeout).
+ * Przez cały ten czas ConnectionStatus = FlashMode, a inne komendy są odrzucane.
  */
 using System;
 using System.Collections.Generic;
@@ -243,6 +255,11 @@ namespace eCoalBase
         {
             while (!stop)
             {
+                if (flashFile != null)
+                {
+                    RunFlash();
+                    continue;
+                }
                 if (link == null)
                 {
                     Thread.Sleep(RetryDelay);
@@ -310,7 +327,7 @@ namespace eCoalBase
             bool was;
             lock (sync)
             {
-                was = ConnectionStatus == eConnectionStatus.Connected;
+                was = ConnectionStatus == eConnectionStatus.Connected || ConnectionStatus == eConnectionStatus.FlashMode;
                 ConnectionStatus = eConnectionStatus.NoConnection;
             }
             if (port != null) port.Dispose();
@@ -406,5 +423,165 @@ namespace eCoalBase
         {
             ui.Post(delegate { a(); }, null);
         }
+
+        #region Programowanie sterownika (bootloader, opis na początku pliku)
+
+        public event GenericEventHandler<cFlash.ChangeStateEventArgs> FlashEvent;
+
+        static readonly CId BootReset = new CId(5, 0, 0x20);
+        static readonly CId BootHello = new CId(5, 0x10, 0);
+        static readonly CId BootStart = new CId(5, 0x10, 1);
+        static readonly CId BootPage = new CId(5, 0x10, 2);
+        static readonly CId BootFinish = new CId(5, 0x10, 3);
+        static readonly CId BootExit = new CId(5, 0x10, 4);
+        const int BootPageSize = 256;
+        /// <summary>Czas oczekiwania na bootloader po resecie i na skasowanie pamięci [ms].</summary>
+        const int BootWait = 10000;
+
+        volatile cFlash.cFlashFile flashFile;
+        volatile bool flashExit;
+
+        /// <summary>
+        /// Wgrywa program do sterownika (tylko RS232). Programowanie prowadzi wątek łącza, a jego
+        /// stany zgłasza FlashEvent; kończy je jeden ze stanów Finish*.
+        /// </summary>
+        public void Flash(cFlash.cFlashFile file)
+        {
+            if (!FlashPosible) throw new InvalidOperationException("Programowanie sterownika jest możliwe tylko przez RS232.");
+            lock (sync)
+            {
+                flashExit = false;
+                flashFile = file;
+                Monitor.PulseAll(sync);
+            }
+        }
+
+        /// <summary>Przerywa programowanie: sterownik opuszcza bootloader, łącze wraca do zwykłej pracy.</summary>
+        public void FlashExit()
+        {
+            lock (sync)
+            {
+                flashExit = true;
+                flashFile = null;
+                Monitor.PulseAll(sync);
+            }
+        }
+
+        void RunFlash()
+        {
+            cFlash.cFlashFile f;
+            lock (sync)
+            {
+                f = flashFile;
+                flashFile = null;
+            }
+            if (f == null) return;
+            cFlash.eState? end = cFlash.eState.FinishTimeout;
+            try
+            {
+                if (link != null || Open())
+                {
+                    lock (sync) ConnectionStatus = eConnectionStatus.FlashMode;
+                    FailQueued();
+                    end = Bootload(f);
+                }
+            }
+            catch (Exception ex)
+            {
+                // Łącze zerwane w czasie programowania.
+                CloseLink(ex);
+            }
+            lock (sync)
+            {
+                if (link != null) ConnectionStatus = eConnectionStatus.Connected;
+            }
+            if (end.HasValue) FlashState(end.Value, 0, 0);
+        }
+
+        /// <summary>Przebieg programowania: stan końcowy albo null po FlashExit.</summary>
+        cFlash.eState? Bootload(cFlash.cFlashFile f)
+        {
+            FlashState(cFlash.eState.Reset, 0, 0);
+            // Bootloader, który już pracuje (np. po nieudanym programowaniu), też odpowiada na reset.
+            FlashFrame(BootReset, null, Timeout);
+            FlashState(cFlash.eState.WaitForDevice, 0, 0);
+            DateTime end = DateTime.Now.AddMilliseconds(BootWait);
+            int s;
+            while ((s = FlashFrame(BootHello, null, 250)) != 0)
+            {
+                if (flashExit || stop) return Leave();
+                if (DateTime.Now > end) return cFlash.eState.FinishTimeout;
+                // NAK: odpowiada jeszcze program sterownika, nie bootloader.
+                if (s > 0) Thread.Sleep(250);
+            }
+            FlashState(cFlash.eState.FlashMode, 0, 0);
+
+            byte[] start = new byte[8];
+            BitConverter.GetBytes((uint)f.Data.Length).CopyTo(start, 0);
+            BitConverter.GetBytes(cFlash.Crc32(f.Data)).CopyTo(start, 4);
+            FlashState(cFlash.eState.PreBuldinng, 0, 0);
+            if ((s = FlashFrame(BootStart, start, BootWait)) != 0) return Failed(s);
+
+            int pages = (f.Data.Length + BootPageSize - 1) / BootPageSize;
+            FlashState(cFlash.eState.StartBootloading, pages, 0);
+            for (int i = 0; i < pages; i++)
+            {
+                if (flashExit || stop) return Leave();
+                int n = Math.Min(BootPageSize, f.Data.Length - i * BootPageSize);
+                byte[] page = new byte[n + 2];
+                page[0] = (byte)i;
+                page[1] = (byte)(i >> 8);
+                Array.Copy(f.Data, i * BootPageSize, page, 2, n);
+                if ((s = FlashFrame(BootPage, page, Timeout)) != 0) return Failed(s);
+                FlashState(cFlash.eState.Bootloading, pages, i + 1);
+            }
+            if ((s = FlashFrame(BootFinish, null, Timeout)) != 0) return Failed(s);
+            return cFlash.eState.FinishOK;
+        }
+
+        static cFlash.eState Failed(int status)
+        {
+            return status < 0 ? cFlash.eState.FinishTimeout : cFlash.eState.FinishWrongCRC;
+        }
+
+        /// <summary>Po FlashExit bootloader uruchamia program sterownika (gdy jego obraz jest cały).</summary>
+        cFlash.eState? Leave()
+        {
+            if (!stop) FlashFrame(BootExit, null, Timeout);
+            return null;
+        }
+
+        /// <summary>Wysyła ramkę bootloadera; zwraca STATUS odpowiedzi albo -1, gdy sterownik milczy przez timeout ms.</summary>
+        int FlashFrame(CId cid, byte[] data, int timeout)
+        {
+            byte[] f = cFrame.Build(cid, 0, data);
+            link.Write(f, 0, f.Length);
+            DateTime end = DateTime.Now.AddMilliseconds(timeout);
+            CId c;
+            byte status;
+            byte[] reply;
+            try
+            {
+                do
+                {
+                    link.ReadTimeout = Math.Max(1, (int)(end - DateTime.Now).TotalMilliseconds);
+                    cFrame.Read(link, out c, out status, out reply);
+                }
+                while (c != cid);
+                return status;
+            }
+            catch (Exception ex) when (IsTimeout(ex) || ex is FormatException)
+            {
+                return -1;
+            }
+        }
+
+        void FlashState(cFlash.eState state, int pages, int page)
+        {
+            cFlash.ChangeStateEventArgs a = new cFlash.ChangeStateEventArgs(state, pages, page);
+            Post(() => { if (FlashEvent != null) FlashEvent(this, a); });
+        }
+
+        #endregion
     }
 }
