@@ -93,6 +93,33 @@ namespace Tests
         }
 
         [Fact]
+        public void NewMenuItemsAndVersionIconsOpenTheirWindows()
+        {
+            Control<ToolStripMenuItem>("tsmi_SetOfParameters").PerformClick();
+            Assert.Single(Application.OpenForms.OfType<solroLin.Params.frm_SetOfParameters>());
+
+            Control<ToolStripMenuItem>("tsmi_ArchiveParams").PerformClick();
+            solroLin.Archiwum.frm_Archive a = Application.OpenForms.OfType<solroLin.Archiwum.frm_Archive>().Single();
+            Assert.Equal((int)eCoalBase.FileOperation.cArchiveBase.eArchiveType.ParamZmiany, Stubs.Field<TabControl>(a, "tab_Archiwa").SelectedIndex);
+            Control<ToolStripMenuItem>("tsmi_ParamsInDay").PerformClick();
+            Assert.Equal((int)eCoalBase.FileOperation.cArchiveBase.eArchiveType.Parametry1, Stubs.Field<TabControl>(a, "tab_Archiwa").SelectedIndex);
+
+            Label("tss_VersionWWW").PerformClick();
+            Assert.Single(Application.OpenForms.OfType<solroLin.Flash.frm_UpgradeWWW>());
+
+            // Over Ethernet the firmware window opens with its RS232 message box: the user closes it.
+            Timer user = new Timer() { Interval = 100 };
+            user.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"));
+                if (box != null) { user.Stop(); box.Close(); }
+            };
+            user.Start();
+            Label("tss_VersionDevice").PerformClick();
+            Assert.Single(Application.OpenForms.OfType<solroLin.Flash.frm_Flash>());
+        }
+
+        [Fact]
         public void AlarmsRotateOneASecondAndOpenTheirList()
         {
             // A status with three alarms: CO sensor, overheating and low coal (bits 0, 2, 5).

@@ -25,5 +25,20 @@ namespace Tests
                 web.Kill();
             }
         }
-    }
+    
+        [Fact]
+        public void ClientStartsTheUpdaterFromTheTempFolder()
+        {
+            string url;
+            using (var web = Stubs.Web(out url))
+            {
+                Stubs.SetConfig("Service", "LinkAddress", url + "link/");
+                string started = Path.Combine(Path.GetTempPath(), "dalleMexUpdate.started");
+                File.Delete(started);
+                Updater.Main.Start(Path.GetDirectoryName(typeof(Updater.Main).Assembly.Location));
+                Assert.True(Stubs.Pump(() => File.Exists(started), 30));
+                web.Kill();
+            }
+        }
+}
 }

@@ -78,6 +78,9 @@ namespace solroLin
       this.tsmi_Archiwum = new System.Windows.Forms.ToolStripMenuItem();
       this.tsmi_Chart = new System.Windows.Forms.ToolStripMenuItem();
       this.tsmi_ArchiveAlarms = new System.Windows.Forms.ToolStripMenuItem();
+      this.tsmi_ArchiveParams = new System.Windows.Forms.ToolStripMenuItem();
+      this.tsmi_ParamsInDay = new System.Windows.Forms.ToolStripMenuItem();
+      this.tsmi_SetOfParameters = new System.Windows.Forms.ToolStripMenuItem();
       this.tsmi_BandwidthArchive = new System.Windows.Forms.ToolStripMenuItem();
       this.tsmi_Access = new System.Windows.Forms.ToolStripMenuItem();
       this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
@@ -385,6 +388,7 @@ namespace solroLin
             this.tsmi_ParamService,
             this.tsmi_RegulatorSettings,
             this.tsmi_ParamsImportExport,
+            this.tsmi_SetOfParameters,
             this.tsmi_KrzywaGrzania,
             this.tsmi_InternetSetings,
             this.tsmi_Language,
@@ -582,6 +586,14 @@ namespace solroLin
       this.toolStripMenuItem2.Name = "toolStripMenuItem2";
       this.toolStripMenuItem2.Size = new System.Drawing.Size(275, 6);
       // 
+      // tsmi_SetOfParameters
+      // 
+      this.tsmi_SetOfParameters.Image = global::solroLin.Properties.Resources.param_user;
+      this.tsmi_SetOfParameters.Name = "tsmi_SetOfParameters";
+      this.tsmi_SetOfParameters.Size = new System.Drawing.Size(278, 22);
+      this.tsmi_SetOfParameters.Text = "Zestawy parametrów";
+      this.tsmi_SetOfParameters.Click += new System.EventHandler(this.tsmi_SetOfParameters_Click);
+      // 
       // tsmi_Calibrate
       // 
       this.tsmi_Calibrate.Image = global::solroLin.Properties.Resources.kcontrol;
@@ -619,6 +631,8 @@ namespace solroLin
       this.tsmi_Archiwum.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmi_Chart,
             this.tsmi_ArchiveAlarms,
+            this.tsmi_ArchiveParams,
+            this.tsmi_ParamsInDay,
             this.tsmi_BandwidthArchive,
             this.tsmi_Access,
             this.toolStripMenuItem3,
@@ -645,6 +659,22 @@ namespace solroLin
       this.tsmi_ArchiveAlarms.Size = new System.Drawing.Size(298, 22);
       this.tsmi_ArchiveAlarms.Text = "Archiwum alarmów i zdarzeń";
       this.tsmi_ArchiveAlarms.Click += new System.EventHandler(this.tsmi_ArchiveAlarms_Click);
+      // 
+      // tsmi_ArchiveParams
+      // 
+      this.tsmi_ArchiveParams.Image = global::solroLin.Properties.Resources.stock_text_justify;
+      this.tsmi_ArchiveParams.Name = "tsmi_ArchiveParams";
+      this.tsmi_ArchiveParams.Size = new System.Drawing.Size(298, 22);
+      this.tsmi_ArchiveParams.Text = "Archiwum zmian parametrów";
+      this.tsmi_ArchiveParams.Click += new System.EventHandler(this.tsmi_ArchiveParams_Click);
+      // 
+      // tsmi_ParamsInDay
+      // 
+      this.tsmi_ParamsInDay.Image = global::solroLin.Properties.Resources.stock_text_justify;
+      this.tsmi_ParamsInDay.Name = "tsmi_ParamsInDay";
+      this.tsmi_ParamsInDay.Size = new System.Drawing.Size(298, 22);
+      this.tsmi_ParamsInDay.Text = "Archiwum parametrów w ciągu dnia";
+      this.tsmi_ParamsInDay.Click += new System.EventHandler(this.tsmi_ParamsInDay_Click);
       // 
       // tsmi_BandwidthArchive
       // 
@@ -743,6 +773,7 @@ namespace solroLin
       this.ni_Update.Icon = ((System.Drawing.Icon)(resources.GetObject("ni_Update.Icon")));
       this.ni_Update.Text = "dalleMex.pl - Aktualizacja";
       this.ni_Update.BalloonTipClicked += new System.EventHandler(this.notifyIcon1_BalloonTipClicked);
+      this.ni_Update.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ni_Update_MouseDoubleClick);
       // 
       // btn_CO
       // 
@@ -950,6 +981,9 @@ namespace solroLin
     private System.Windows.Forms.Panel panel1;
     private System.Windows.Forms.Timer tm_Timer250;
     private System.Windows.Forms.ToolStripMenuItem tsmi_ArchiveAlarms;
+    private System.Windows.Forms.ToolStripMenuItem tsmi_ArchiveParams;
+    private System.Windows.Forms.ToolStripMenuItem tsmi_ParamsInDay;
+    private System.Windows.Forms.ToolStripMenuItem tsmi_SetOfParameters;
     private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
     private System.Windows.Forms.ToolStripMenuItem tsmi_EnableServiceMode;
     private System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;

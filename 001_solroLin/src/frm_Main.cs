@@ -223,6 +223,12 @@ namespace solroLin
         case Command.eCommandName.GetDateTime:
           tss_DateTime.Text = "Czas w sterowniku: " + cmd.RcvData.ToString();
           return;
+        case Command.eCommandName.GetParamStatus:
+          // Non-zero: the controller lost its parameters (after programming); the restore window
+          // shows its alert.
+          if (((Data.data_P_OneByte)cmd.RcvData).Value != 0)
+            ((frm_ImportExport)forms.AddForm(typeof(frm_ImportExport))).RestoreParams();
+          return;
         }
 
       if (cmd.Cmd1 != 1 && cmd.Cmd1 != 2) return;
@@ -1085,7 +1091,7 @@ namespace solroLin
     #region tool strip labels
     private void tss_VersionDevice_Click(object sender, EventArgs e)
       {
-
+      tsmi_Upgrade_Click(sender, e);
       }
     /// <summary>
     /// The client closes right after the updater is started.
@@ -1101,6 +1107,7 @@ namespace solroLin
       }
     private void tss_VersionWWW_Click(object sender, EventArgs e)
       {
+      tsmi_UpgradeWWW_Click(sender, e);
       }
     private void tss_Alarm_Click(object sender, EventArgs e)
       {

@@ -9,7 +9,7 @@ namespace Updater
             System.Diagnostics.Process proces = new System.Diagnostics.Process();
 
             proces.StartInfo.WorkingDirectory = System.IO.Path.GetTempPath();
-            proces.StartInfo.FileName = "dalleMexUpdater.exe";
+            proces.StartInfo.FileName = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalleMexUpdater.exe");
             proces.StartInfo.Arguments = "auto";
             proces.Start();
         }
