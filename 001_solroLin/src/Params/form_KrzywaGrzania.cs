@@ -127,8 +127,8 @@ namespace solroLin.Params
                         lab_5Max.Text = d.Maximum.ToString() + "°C";
                         lab_5Value.Text = d.ValueText + "°C";
 
-                        // The redraw follows only the reply for 40 - 9 and uses whatever other
-                        // values have arrived by then.
+                        // The redraw follows only the reply for 40 - 9, which btn_Read_Click
+                        // sends last.
                         Odswiez();
                     }
 
@@ -244,10 +244,10 @@ namespace solroLin.Params
             C = 4;
             Status(eLogType.Info, "Odczyt parametrów...", true);
 
-            ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(1, 0, 40 - 9)), IDT);
             ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(1, 0, 40 - 10)), IDT);
             ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(1, 0, 40 + 1)), IDT);
             ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(1, 0, 40)), IDT);
+            ecoal.SendNow(Command.cCommand.GetCmd(new Command.CId(1, 0, 40 - 9)), IDT);
         }
 
         private void btn_Save_Click(object sender, EventArgs e)

@@ -263,6 +263,10 @@ namespace eCoalBase
                 if (link == null)
                 {
                     Thread.Sleep(RetryDelay);
+                    // Login z pełnym dostępem zmieniony w frm_Internet (zapisany w połączeniu
+                    // programu) obowiązuje w sterowniku po jego restarcie.
+                    con.ETH_User = Static.mainConfig.Connection.ETH_User;
+                    con.ETH_Pass = Static.mainConfig.Connection.ETH_Pass;
                     if (!stop && ConnectionStatus != eConnectionStatus.LoginError) Open();
                     continue;
                 }
