@@ -74,6 +74,40 @@ namespace Tests
         }
 
         [Fact]
+        public void ManualModeClickSwitchesTheDeviceWhereTheDiagramDrawsIt()
+        {
+            Stubs.Call(frm, "tsmi_Mode_Click", null, EventArgs.Empty);
+            Assert.True(Stubs.Pump(() => Status.TrybPracy == eTrybPracy.Reczny));
+            PictureBox box = Control<PictureBox>("pictureBox1");
+            Assert.NotEqual(box.Image.Size, box.Size);
+            Func<string> outputs = () => string.Join(",", Enum.GetValues(typeof(eOUTPUT_STATE)).Cast<eOUTPUT_STATE>().Select(o => Status.Output(o)));
+            string before = outputs();
+            data_Status read = Status;
+
+            // Empty part of the diagram: nothing is sent, the next periodic read shows the same outputs.
+            ClickDiagram(box, 800, 600);
+            Assert.True(Stubs.Pump(() => Status != read));
+            Assert.Equal(before, outputs());
+
+            // Centre of the blower as DrawImg draws it (191, 544, 65 x 59), stretched as Paint does.
+            bool on = Status.Output(eOUTPUT_STATE.Dmuchawa);
+            ClickDiagram(box, 191 + 65 / 2, 544 + 59 / 2);
+            Assert.True(Stubs.Pump(() => Status.Output(eOUTPUT_STATE.Dmuchawa) != on));
+
+            // After the window is resized the hit test follows the stretched diagram.
+            frm.Size = new System.Drawing.Size(frm.Width - 300, frm.Height - 200);
+            ClickDiagram(box, 191 + 65 / 2, 544 + 59 / 2);
+            Assert.True(Stubs.Pump(() => Status.Output(eOUTPUT_STATE.Dmuchawa) == on));
+        }
+
+        static void ClickDiagram(PictureBox box, int x, int y)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, x * box.Width / box.Image.Width, y * box.Height / box.Image.Height, 0);
+            Stubs.Call(box, "OnMouseMove", e);
+            Stubs.Call(box, "OnMouseDown", e);
+        }
+
+        [Fact]
         public void SetpointWindowWritesItsParametersAndTheButtonFollows()
         {
             // The window is modal: a timer works it as the user would, inside its own message loop.

@@ -71,9 +71,11 @@ namespace solroLin
       GFXRect.Add(eGFXRect.PompaObieg, new Rectangle(958, 34, 28, 28));
       GFXRect.Add(eGFXRect.PompaPodl, new Rectangle(560, 512, 28, 28));
 
-      // The picture box's initial size is the reference for scaling. The controls added below are
-      // moved and sized on each SizeChanged.
+      // The picture box's initial size is the reference for scaling the controls added below; they
+      // are moved and sized on each SizeChanged. The rectangles are scaled from the bitmap's own
+      // size, as Paint stretches it.
       resizer = new Helpers.cResizer(pictureBox1.Size);
+      resizer.ImageSize = pictureBox1.Image.Size;
       resizer.Add(btn_CO);
       resizer.Add(btn_CWU);
       resizer.Add(pb_MocDmuchawy);

@@ -6,7 +6,8 @@ namespace eCoalBase.Helpers
 {
     /// <summary>
     /// Skaluje kontrolki położone na obrazku razem z nim: położenia i rozmiary z chwili Add
-    /// odnoszą się do rozmiaru odniesienia podanego w konstruktorze.
+    /// odnoszą się do rozmiaru odniesienia podanego w konstruktorze. Prostokąty dla
+    /// Resize(Rectangle) są w pikselach obrazka (ImageSize), tak jak go rozciąga rysowanie.
     /// </summary>
     public class cResizer
     {
@@ -14,10 +15,14 @@ namespace eCoalBase.Helpers
         Size current;
         readonly Dictionary<Control, Rectangle> controls = new Dictionary<Control, Rectangle>();
 
+        /// <summary>Rozmiar samego obrazka; domyślnie rozmiar odniesienia.</summary>
+        public Size ImageSize { get; set; }
+
         public cResizer(Size referenceSize)
         {
             reference = referenceSize;
             current = referenceSize;
+            ImageSize = referenceSize;
         }
 
         public void Add(Control c)
@@ -31,15 +36,20 @@ namespace eCoalBase.Helpers
             current = newSize;
             foreach (KeyValuePair<Control, Rectangle> c in controls)
             {
-                c.Key.Bounds = Resize(c.Value);
+                c.Key.Bounds = Resize(c.Value, reference);
             }
         }
 
-        /// <summary>Prostokąt we współrzędnych odniesienia przeliczony na bieżący rozmiar.</summary>
+        /// <summary>Prostokąt w pikselach obrazka przeliczony na bieżący rozmiar.</summary>
         public Rectangle Resize(Rectangle r)
         {
-            double x = (double)current.Width / reference.Width;
-            double y = (double)current.Height / reference.Height;
+            return Resize(r, ImageSize);
+        }
+
+        Rectangle Resize(Rectangle r, Size from)
+        {
+            double x = (double)current.Width / from.Width;
+            double y = (double)current.Height / from.Height;
             return Rectangle.FromLTRB((int)(r.Left * x), (int)(r.Top * y), (int)(r.Right * x), (int)(r.Bottom * y));
         }
     }
