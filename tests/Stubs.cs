@@ -69,11 +69,11 @@ namespace Tests
             return Start("python3", "stubs/controller/controller.py --port " + port + " " + args, port);
         }
 
-        /// <summary>The RS232 cable: socat joins a pty to the stand-in's serial port.</summary>
+        /// <summary>The RS232 cable: socat joins a pty to the stand-in's serial port, retrying until it listens.</summary>
         public static Process Serial(int tcpPort, out string device)
         {
             device = Path.Combine(Path.GetTempPath(), "ttyECOAL" + tcpPort);
-            Process p = Process.Start(new ProcessStartInfo("socat", "pty,link=" + device + ",raw,echo=0 tcp:127.0.0.1:" + tcpPort) { UseShellExecute = false });
+            Process p = Process.Start(new ProcessStartInfo("socat", "pty,link=" + device + ",raw,echo=0 tcp:127.0.0.1:" + tcpPort + ",retry=50,interval=0.1") { UseShellExecute = false });
             for (int i = 0; i < 50 && !File.Exists(device); i++) Thread.Sleep(100);
             return p;
         }
