@@ -229,7 +229,7 @@ namespace solroLin.Flash
     private void btn_Send_Click(object sender, EventArgs e)
     {
       Version v = autoVersionCheck.WWWVersion_Available;
-      string url = Static.mainConfig.CFG.GetValue("Service", "LinkAddress", "http://go.vendor.example/link/") + "www/eCoalWWW_" + v.ToString() + ".html";
+      string url = Static.mainConfig.CFG.GetValue("Service", "LinkAddress", "https://go.vendor.example/link/") + "www/eCoalWWW_" + v.ToString() + ".html";
       byte[] b;
       try
       {

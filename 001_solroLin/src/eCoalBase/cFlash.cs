@@ -111,7 +111,7 @@ namespace eCoalBase
 
         static cFlashFile DownloadNewest(string query)
         {
-            string link = Static.mainConfig.CFG.GetValue("Service", "LinkAddress", "http://go.vendor.example/link/");
+            string link = Static.mainConfig.CFG.GetValue("Service", "LinkAddress", "https://go.vendor.example/link/");
             string hash = Static.mainConfig.CFG.GetValue("Service", "UpdateHashXmlPC", "UPDATE_LINK_HASH_PLACEHOLDER");
             XmlDocument x = new XmlDocument();
             using (WebClient wc = new WebClient())

@@ -50,7 +50,7 @@ namespace eCoalBase
             ecoal.Send(cCommand.GetCmd(eCommandName.GetProgramVersion), true, IDT);
             ecoal.Send(cCommand.GetCmd(eCommandName.GetWWWVersion), true, IDT);
             if (!cfg.Main.AutoCheckUpdates) return;
-            string link = cfg.CFG.GetValue("Service", "LinkAddress", "http://go.vendor.example/link/") + cfg.CFG.GetValue("Service", "UpdateHashXmlPC", "UPDATE_LINK_HASH_PLACEHOLDER");
+            string link = cfg.CFG.GetValue("Service", "LinkAddress", "https://go.vendor.example/link/") + cfg.CFG.GetValue("Service", "UpdateHashXmlPC", "UPDATE_LINK_HASH_PLACEHOLDER");
             ThreadPool.QueueUserWorkItem(delegate
             {
                 AppVersion_Available = Download(link + "/Updater", "version");

@@ -109,7 +109,7 @@ namespace Updater
 			VeroComponents.Xml.XmlConfig xml = new VeroComponents.Xml.XmlConfig(System.IO.Path.Combine(System.Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "eCoal.pl\\config.xml"));
             xml.CreateIfMissing = false;
             UpdateHashXmlPC = xml.GetValue("Service", "UpdateHashXmlPC", "UPDATE_LINK_HASH_PLACEHOLDER");
-            LinkAddress = xml.GetValue("Service", "LinkAddress", "http://go.vendor.example/link/");
+            LinkAddress = xml.GetValue("Service", "LinkAddress", "https://go.vendor.example/link/");
             exefile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "dalleMexUpdate.exe");
 			if (Auto)
 			{
@@ -131,23 +131,32 @@ namespace Updater
             btn_CheckAndDownload.Enabled = false;
             WebClient client = new WebClient();
 
-            byte[] xmlBytes = client.DownloadData(LinkAddress + UpdateHashXmlPC + "/Updater");
-            MemoryStream ms = new MemoryStream(xmlBytes);
+            try
+            {
+                byte[] xmlBytes = client.DownloadData(LinkAddress + UpdateHashXmlPC + "/Updater");
+                MemoryStream ms = new MemoryStream(xmlBytes);
 
-            System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
-            xmlDoc.Load(ms);
-            ms.Dispose();
+                System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
+                xmlDoc.Load(ms);
+                ms.Dispose();
 
-            string plik = xmlDoc.GetElementsByTagName("file")[0].InnerText;
-            string hash = xmlDoc.GetElementsByTagName("hash")[0].InnerText;
+                string plik = xmlDoc.GetElementsByTagName("file")[0].InnerText;
+                string hash = xmlDoc.GetElementsByTagName("hash")[0].InnerText;
 
-            client.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(client_DownloadFileCompleted);
-            client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
-            UriBuilder builder = new UriBuilder(LinkAddress + hash + "/Updater");
+                client.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(client_DownloadFileCompleted);
+                client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
+                UriBuilder builder = new UriBuilder(LinkAddress + hash + "/Updater");
             
-            lab_Status.Text = "Ściągam wersje: " + xmlDoc.GetElementsByTagName("version")[0].InnerText;
+                lab_Status.Text = "Ściągam wersje: " + xmlDoc.GetElementsByTagName("version")[0].InnerText;
 
-            client.DownloadFileAsync(builder.Uri, exefile);
+                client.DownloadFileAsync(builder.Uri, exefile);
+            }
+            catch (Exception ex)
+            {
+                client.Dispose();
+                MessageBox.Show("Wystąpił błąd podczas pobierania pliku: \n\n" + ex.ToString(), "Błąd", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btn_CheckAndDownload.Enabled = true;
+            }
         }
 
 		private void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
@@ -174,6 +183,7 @@ namespace Updater
 				}
 			}
 			this.btn_CheckAndDownload.Enabled = true;
+			((WebClient)sender).Dispose();
 		}
 
 		private void btn_CheckAndDownload_Click(object sender, System.EventArgs e)

@@ -21,7 +21,7 @@ namespace VeroComponents.Xml
 
 		public XmlConfigBase(string xml_file_name)
 		{
-			if (!Directory.Exists(Path.GetDirectoryName(xml_file_name))){
+			if (!string.IsNullOrEmpty(Path.GetDirectoryName(xml_file_name)) && !Directory.Exists(Path.GetDirectoryName(xml_file_name))){
 				Directory.CreateDirectory(Path.GetDirectoryName(xml_file_name));
 			}
 			kodowanie = Encoding.UTF8;
@@ -69,15 +69,15 @@ namespace VeroComponents.Xml
 		{
 			if (section == null)
 			{
-				new ArgumentNullException("section");
+				throw new ArgumentNullException("section");
 			}
 
 			if (key == null)
 			{
-				new ArgumentNullException("key");
+				throw new ArgumentNullException("key");
 			}
 
-			if (data.ToString() == string.Empty)
+			if (data == null || data.ToString() == string.Empty)
 			{
 				DeleteValueKey(section, key);
 				return;
@@ -130,6 +130,7 @@ namespace VeroComponents.Xml
 			}
 			catch
 			{
+				throw;
 			}
 
 		}
@@ -160,7 +161,7 @@ namespace VeroComponents.Xml
 			}
 			else
 			{
-				xml_stream.Seek(0, SeekOrigin.Begin);
+				if (xml_stream.CanSeek) xml_stream.Seek(0, SeekOrigin.Begin);
 				dokument_xml.Load(xml_stream);
 			}
 		}
@@ -169,12 +170,12 @@ namespace VeroComponents.Xml
 		{
 			if (section == null)
 			{
-				new ArgumentNullException("section");
+				throw new ArgumentNullException("section");
 			}
 
 			if (key == null)
 			{
-				new ArgumentNullException("key");
+				throw new ArgumentNullException("key");
 			}
 
 			section = section.Trim();
@@ -207,12 +208,12 @@ namespace VeroComponents.Xml
 		{
 			if (section == null)
 			{
-				new ArgumentNullException("section");
+				throw new ArgumentNullException("section");
 			}
 
 			if (key == null)
 			{
-				new ArgumentNullException("key");
+				throw new ArgumentNullException("key");
 			}
 
 			section = section.Trim();
@@ -235,6 +236,7 @@ namespace VeroComponents.Xml
 			}
 			catch
 			{
+				throw;
 			}
 		}
 
@@ -242,7 +244,7 @@ namespace VeroComponents.Xml
 		{
 			if (section == null)
 			{
-				new ArgumentNullException("section");
+				throw new ArgumentNullException("section");
 			}
 
 			section = section.Trim();
@@ -264,6 +266,7 @@ namespace VeroComponents.Xml
 			}
 			catch
 			{
+				throw;
 			}
 
 		}
@@ -284,7 +287,7 @@ namespace VeroComponents.Xml
 				needToCreateEmptyFile = true;
 			}
 
-			if (plik_xml == string.Empty && xml_stream != null && xml_stream.Length == 0)
+			if (plik_xml == string.Empty && xml_stream != null && xml_stream.CanSeek && xml_stream.Length == 0)
 			{
 				needToCreateEmptyFile = true;
 			}
@@ -297,7 +300,15 @@ namespace VeroComponents.Xml
 
 			dokument_xml = new XmlDocument();
 
-			LoadXML();
+			try
+			{
+				LoadXML();
+			}
+			catch
+			{
+				dokument_xml = null;
+				throw;
+			}
 
 			return dokument_xml;
 		}
@@ -324,12 +335,12 @@ namespace VeroComponents.Xml
 
 		private string SciezkaWartosci(string nazwa)
 		{
-			return string.Format("value[@key=\"{0}\"]", nazwa);
+			return string.Format(nazwa.Contains("\"") ? "value[@key='{0}']" : "value[@key=\"{0}\"]", nazwa);
 		}
 
 		private string SciezkaSekcji(string nazwa)
 		{
-			return string.Format("section[@name=\"{0}\"]", nazwa);
+			return string.Format(nazwa.Contains("\"") ? "section[@name='{0}']" : "section[@name=\"{0}\"]", nazwa);
 		}
 
 	}
