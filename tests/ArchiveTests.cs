@@ -126,6 +126,13 @@ namespace Tests
             Assert.Contains("2026-12-01_analog.txt", names);
             Assert.Contains("opis.txt", names);
             Assert.False(Directory.Exists(saveDir));
+
+            // The service unreachable: the window says so and can be used again.
+            Static.mainConfig.CFG.SetValue("Service", "ArchiveFtp", "ftp://127.0.0.1:" + Stubs.FreePort() + "/");
+            Stubs.Call(f, "btn_Start_Click", null, EventArgs.Empty);
+            Assert.True(Stubs.Pump(() => Stubs.Field<Button>(f, "btn_Start").Enabled));
+            Assert.StartsWith("Błąd wysyłania: ", Stubs.Field<Label>(f, "lab_Status").Text);
+            Assert.True(Stubs.Field<GroupBox>(f, "gb_Main").Enabled);
         }
 
         [Fact]

@@ -190,6 +190,10 @@ namespace Tests
             List<string> boxes = Answering("OK", Flash(f), () => true);
             Assert.StartsWith("Wersja oprogramowania, którą chcesz zaprogramować sterownik nie współpracuje", boxes.Single());
             Assert.EndsWith("Konieczna aktualizacja oprogramowania PC.", Log(f));
+            // A file that is gone is no program: the one loaded before is not offered again.
+            Stubs.Field<TextBox>(f, "txt_File").Text = Path.Combine(Stubs.ConfigDir, "missing.ecf");
+            Assert.Empty(Answering("OK", Flash(f), () => true));
+            Assert.EndsWith("Brak pliku lub plik nie jest poprawnym programem.", Log(f));
             Assert.Empty(states);
             f.Close();
         }

@@ -133,6 +133,21 @@ namespace Tests
         }
 
         [Fact]
+        public void CalibrationRefusedToTheReadOnlyUserKeepsItsErrorWhileTheReadingsGoOn()
+        {
+            Connect("guest", "guest");
+            frm_Offset f = Open(e => new frm_Offset(e));
+            Done(f);
+            Click(f, "btn_Save");
+            ToolStripStatusLabel status = Stubs.Field<ToolStripStatusLabel>(f, "tss_Status");
+            Assert.True(Stubs.Pump(() => status.Text.StartsWith("Błąd")));
+            // Long enough for more status replies than the eight writes.
+            Stubs.Pump(() => false, 5);
+            Assert.StartsWith("Błąd", status.Text);
+            Assert.False(Stubs.Field<GroupBox>(f, "groupBox1").Enabled);
+        }
+
+        [Fact]
         public void ProgrammerLoadsTheChosenScheduleAndSavesItWithItsTemperatures()
         {
             frm_Regulator f = Open(e => new frm_Regulator(e));
@@ -188,6 +203,9 @@ namespace Tests
             Done(f);
             Assert.Equal(45, ((data_P_short)Read(0x26)).Value);
             Assert.Equal(3, ((data_P_short)Read(0x5C)).Value);
+            f.Close();
+            Delegate handlers = Stubs.Field<Delegate>(ecoal, "CommandCompleted");
+            Assert.DoesNotContain(handlers.GetInvocationList(), d => d.Target == f);
         }
 
         [Fact]
@@ -220,6 +238,8 @@ namespace Tests
             Stubs.Field<TrackBar>(f, "tb_M20").Value = 63;
             Stubs.Call(f, "tb_Scroll", null, EventArgs.Empty);
             Assert.True(Stubs.Pump(() => Math.Abs(at(line("WykresD"), -10) - 63) < 1e-6));
+            // Each redraw replaces the range lines too.
+            Assert.Equal(Stubs.Field<List<double>>(line("WykresD"), "X").Count, Stubs.Field<List<double>>(line("WykresMax"), "X").Count);
 
             Steema.TeeChart.TChart chart = Stubs.Field<Steema.TeeChart.TChart>(f, "tChart1");
             chart.Refresh();
@@ -251,7 +271,8 @@ namespace Tests
         {
             using (form_KrzywaGrzania f = new form_KrzywaGrzania(new eCoal()))
             {
-                Assert.True(Stubs.Pump(() => Stubs.Field<int>(f, "C") <= 0));
+                // Not connected: the last of the four reads fails too.
+                Assert.True(Stubs.Pump(() => Stubs.Field<ToolStripStatusLabel>(f, "tss_Status").Text.EndsWith("parametru 31")));
                 Func<double, double, double, double> k = (t20, t5, zew) => (double)Stubs.Call(f, "Krzywa", t20, t5, zew);
                 Assert.Equal(70, k(70, 40, -10), 9);
                 Assert.Equal(40, k(70, 40, 10), 9);

@@ -54,6 +54,8 @@ namespace solroLin
     Data.data_Pompa Pompa = null;
 
     private int CurrentAlarm = 0;
+    // The status bar's two fonts, made once rather than on every tick.
+    private readonly Font FontAlarm = new Font("verdana", 8.0F, FontStyle.Bold), FontOk = new Font("verdana", 8.0F);
 
     private DateTime dtCheckParamStatus = DateTime.MinValue;
 
@@ -399,14 +401,14 @@ namespace solroLin
           // shrank: index 4 with 2 alarms becomes 5, which is above 1, so it goes back to 0.
           if (++CurrentAlarm > Alarmy.Length - 1) CurrentAlarm = 0;
           tss_Alarm.Text = "Alarm " + (CurrentAlarm + 1).ToString() + "/" + Alarmy.Length.ToString() + "  " + enumText.eAlarmyToString(Alarmy[CurrentAlarm]);
-          tss_Alarm.Font = new Font("verdana", 8.0F, FontStyle.Bold);
+          tss_Alarm.Font = FontAlarm;
           tss_Alarm.BackColor = Color.Red;
           tss_Alarm.ForeColor = Color.White;
           }
         else
           {
           tss_Alarm.Text = "Sterownik pracuje poprawnie.";
-          tss_Alarm.Font = new Font("verdana", 8.0F);
+          tss_Alarm.Font = FontOk;
           tss_Alarm.BackColor = Color.FromKnownColor(KnownColor.Control);
           tss_Alarm.ForeColor = Color.Black;
           }
@@ -755,11 +757,12 @@ namespace solroLin
       }
 
     /// <summary>
-    /// The full diagram is rebuilt on every paint and stretched to the current box size.
+    /// The full diagram is rebuilt on every paint, stretched to the current box size and freed.
     /// </summary>
     private void pictureBox1_Paint(object sender, PaintEventArgs e)
       {
-      e.Graphics.DrawImage(DrawImg(), 0, 0, pictureBox1.Width, pictureBox1.Height);
+      using (Bitmap bmp = DrawImg())
+        e.Graphics.DrawImage(bmp, 0, 0, pictureBox1.Width, pictureBox1.Height);
       }
 
     private void pictureBox1_SizeChanged(object sender, EventArgs e)

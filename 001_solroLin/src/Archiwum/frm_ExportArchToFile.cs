@@ -102,15 +102,25 @@ namespace solroLin.Archiwum
 		{
 			// The upload happens only when sending was chosen and the downloader produced a
 			// non-empty zip.
+			bool wyslano = true;
 			if (check_SendFile.Checked && downloader.ZipData != null && downloader.ZipData.Length > 0)
 			{
 				SetStatus("Wysyłanie danych na serwer... ", eLogType.Info);
 				// The remote name carries the local time to the second and the product version, so
 				// each upload gets its own name.
-				UploadFile("FTP_LOGIN", "FTP_PASSWORD", downloader.ZipData, "ARCH_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + System.Windows.Forms.Application.ProductVersion + ".zip");
+				try
+				{
+					wyslano = UploadFile("FTP_LOGIN", "FTP_PASSWORD", downloader.ZipData, "ARCH_" + System.DateTime.Now.ToString("yyyyMMddHHmmss") + "_" + System.Windows.Forms.Application.ProductVersion + ".zip");
+				}
+				catch (Exception ex) when (ex is WebException || ex is IOException)
+				{
+					SetStatus("Błąd wysyłania: " + ex.Message, eLogType.Error);
+					wyslano = false;
+				}
 			}
 
-			SetStatus("Operacja zakończona.", eLogType.Info);
+			// A failed or aborted upload keeps its own message.
+			if (wyslano) SetStatus("Operacja zakończona.", eLogType.Info);
 			progressBar1.Value = 0;
 			gb_Main.Enabled = true;
 			btn_Start.Enabled = true;
@@ -296,26 +306,33 @@ namespace solroLin.Archiwum
 
 			Stream ftpstream = f.GetRequestStream();
 
-			while (ptr < data.Length)
+			try
 			{
-				if (Abort)
+				while (ptr < data.Length)
 				{
-					SetStatus("Operacja została przerwana", eLogType.Info);
-					break;
-				}
-				else
-				{
-					ftpstream.Write(data, ptr, size);
-					ptr += size;
+					if (Abort)
+					{
+						SetStatus("Operacja została przerwana", eLogType.Info);
+						// The transfer is cancelled, not ended, so no cut archive is stored as sent.
+						f.Abort();
+						return false;
+					}
+					else
+					{
+						ftpstream.Write(data, ptr, size);
+						ptr += size;
 
-					SetProgressBar(ptr, data.Length);
+						SetProgressBar(ptr, data.Length);
 
-					if (data.Length - ptr < size)
-						size = data.Length - ptr;
+						if (data.Length - ptr < size)
+							size = data.Length - ptr;
+					}
 				}
 			}
-
-			ftpstream.Close();
+			finally
+			{
+				ftpstream.Close();
+			}
 			FtpWebResponse response = (FtpWebResponse)f.GetResponse();
 			response.Close();
 			return true;

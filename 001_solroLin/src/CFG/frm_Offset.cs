@@ -17,7 +17,7 @@ namespace solroLin.CFG
         private eCoal ecoal;
         /// <summary>
         /// Counts outstanding replies of a read or save batch. Every received reply tagged with IDT
-        /// decrements it, including status replies. At zero or below, the offset editors are
+        /// decrements it, except status replies. At zero or below, the offset editors are
         /// unlocked.
         /// </summary>
         private int C;
@@ -47,7 +47,7 @@ namespace solroLin.CFG
             {
                 if (args.Command.Status == Command.eCommandStatus.Executed)
                 {
-                    C--; if (C <= 0) Status(eLogType.Info, " ", false);
+                    if (args.Command.Cid != Command.CId.FromCmdName(Command.eCommandName.BatchGetState) && --C <= 0) Status(eLogType.Info, " ", false);
                     // Read replies 0x01,0x00,n fill nud_Param(n+1). Save replies (0x02) match none
                     // of these, so the editors keep the value the user entered.
                     if(args.Command.IsCmd(0x01,0x00,0x00))

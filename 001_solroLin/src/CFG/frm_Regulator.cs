@@ -305,7 +305,10 @@ namespace solroLin.CFG
 				graph.DrawString(data_P_Regulator.DayToString((data_P_Regulator.eDay)d),
 					new Font("Arial", 12.0F, System.Drawing.FontStyle.Bold), new SolidBrush(Color.Black), RectLabWeek, sf);
 			}
+			graph.Dispose();
+			Image stary = pictureBox1.Image;
 			pictureBox1.Image = map;
+			if (stary != null) stary.Dispose();
 		}
 
 		private data_P_Regulator.sDayHour? GetDayHoureAtPos(Point P)

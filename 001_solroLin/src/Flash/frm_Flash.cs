@@ -136,7 +136,9 @@ namespace solroLin.Flash
 					ecoal.FlashExit();
 					ParamList.OperationCompleted -= new cParamListHandling.GenericEventHandler<EventArgs>(ParamList_OperationCompleted);
 					ParamList.ParamChanged -= new cParamListHandling.GenericEventHandler<EventArgs>(ParamList_ParamChanged);
+					ecoal.ErrorMainEvent -= new eCoal.GenericEventHandler<eCoal.ErrorMainArgs>(ecoal_ErrorMainEvent);
 					ecoal.FlashEvent -= new eCoal.GenericEventHandler<flash.ChangeStateEventArgs>(ecoal_FlashEvent);
+					ecoal.CommandCompleted -= new eCoal.GenericEventHandler<eCoal.CommandCompletedEventArgs>(ecoal_CommandCompleted);
 				}
 			}
 			else
@@ -145,6 +147,7 @@ namespace solroLin.Flash
 				ParamList.ParamChanged -= new cParamListHandling.GenericEventHandler<EventArgs>(ParamList_ParamChanged);
 				ecoal.ErrorMainEvent -= new eCoal.GenericEventHandler<eCoal.ErrorMainArgs>(ecoal_ErrorMainEvent);
 				ecoal.FlashEvent -= new eCoal.GenericEventHandler<flash.ChangeStateEventArgs>(ecoal_FlashEvent);
+				ecoal.CommandCompleted -= new eCoal.GenericEventHandler<eCoal.CommandCompletedEventArgs>(ecoal_CommandCompleted);
 			}			
 		}
 
@@ -159,7 +162,8 @@ namespace solroLin.Flash
 			if (e.Index >= 0)
 			{
 				lbItem item = (lbItem)listBox1.Items[e.Index];
-				e.Graphics.DrawString(item.text, e.Font, new SolidBrush(item.color), new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
+				using (SolidBrush b = new SolidBrush(item.color))
+					e.Graphics.DrawString(item.text, e.Font, b, new RectangleF(e.Bounds.X, e.Bounds.Y, e.Bounds.Width, e.Bounds.Height));
 			}
 
 			e.DrawFocusRectangle();
@@ -270,6 +274,8 @@ namespace solroLin.Flash
 
 		private void btn_Flash_Click(object sender, EventArgs e)
 		{
+			// Only the file from the chosen source is offered; a failed load leaves none.
+			FF = null;
 			if (rad_File.Checked)
 			{
 				if (txt_File.Text == "")

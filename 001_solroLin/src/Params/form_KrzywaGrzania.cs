@@ -95,12 +95,12 @@ namespace solroLin.Params
             // Completions for other senders are ignored.
             if (args.Command.ID == IDT)
             {
-                // C counts outstanding replies, and the panel unlocks when it reaches zero. An
-                // error reply is handled after that unlock and locks the panel again.
-                C--;
-                if (C <= 0) { Status(eLogType.Info, " ", false); }
+                // C counts outstanding replies, and the panel unlocks when the last one has arrived.
+                // An error reply is not counted, so the panel stays locked with its message.
                 if (args.Command.Status == Command.eCommandStatus.Executed)
                 {
+                    C--;
+                    if (C <= 0) { Status(eLogType.Info, " ", false); }
 
                     if (args.Command.Cid == new Command.CId(1, 0, 40)) { TempMax = ((data_P_short)args.Command.RcvData).Maximum; TempMin = ((data_P_short)args.Command.RcvData).Minimum; }
                     if (args.Command.Cid == new Command.CId(1, 0, 40 + 1)) { TempObnizona = ((data_P_short)args.Command.RcvData).Value; }
@@ -164,6 +164,8 @@ namespace solroLin.Params
         {
             WykresD.Clear();
             WykresN.Clear();
+            WykresMin.Clear();
+            WykresMax.Clear();
 
             // Same x range as the bottom axis. Points outside TempMin..TempMax stay on the line
             // but are drawn pale.

@@ -989,6 +989,7 @@ namespace solroLin.Params
             this.Name = "frm_ParamService";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Parametry zaawansowane";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frm_ParamService_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.nud_12)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nud_9)).EndInit();
             this.groupBox3.ResumeLayout(false);

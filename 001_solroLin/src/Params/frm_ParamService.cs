@@ -483,6 +483,13 @@ namespace solroLin.Params
             // btn_Close is also the form's CancelButton, so Esc closes the form the same way.
             this.Close();
         }
+        /// <summary>
+        /// Odłączenie od eCoal: bez tego zamknięte okno dalej dostaje odpowiedzi
+        /// </summary>
+        private void frm_ParamService_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            this.ecoal.CommandCompleted -= new eCoal.GenericEventHandler<eCoal.CommandCompletedEventArgs>(ecoal_CommandCompleted);
+        }
         #endregion
     }
 }

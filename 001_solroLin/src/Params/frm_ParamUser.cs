@@ -440,13 +440,13 @@ namespace solroLin.Params
             this.lab_78.TextAlign = ContentAlignment.MiddleRight;
             this.nud_79.Font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.nud_79.Location = new Point(0x130, 0x170);
-            int[] bits = new int[] { 0xffff, 0, 0, 0 };
+            int[] bits = new int[] { 0x7fff, 0, 0, 0 };
             this.nud_79.Maximum = new decimal(bits);
             this.nud_79.Name = "nud_79";
             this.nud_79.Size = new Size(0x58, 0x1a);
             this.nud_79.TabIndex = 0x1c;
             this.nud_79.TextAlign = HorizontalAlignment.Center;
-            bits = new int[] { 0xffff, 0, 0, 0 };
+            bits = new int[] { 0x7fff, 0, 0, 0 };
             this.nud_79.Value = new decimal(bits);
             this.lab_40.Font = new Font("Arial", 11.25f, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0xee);
             this.lab_40.Location = new Point(8, 80);
@@ -705,7 +705,7 @@ namespace solroLin.Params
             this.ProgresInit(12);
             this.Status(eLogType.Info, "Zapis parametrów...", true);
             // The decimal goes to int and then to short, and in an unchecked context it keeps only
-            // 16 bits. For nud_79, whose designer maximum is 65535, 40000 is sent as -25536.
+            // 16 bits. The designer limits stay within short, so every value fits.
             this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 8), new data_P_short((short) ((int) this.nud_8.Value))), this.IDT);
             this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 13), new data_P_short((short) ((int) this.nud_13.Value))), this.IDT);
             // The combo index is cast straight to the enum here and back from it in the completion
