@@ -313,8 +313,13 @@ namespace solroLin.Archiwum
 					if (Abort)
 					{
 						SetStatus("Operacja została przerwana", eLogType.Info);
-						// The transfer is cancelled, not ended, so no cut archive is stored as sent.
+						// The transfer is cancelled and the part already sent removed, so no cut
+						// archive stays on the server.
 						f.Abort();
+						FtpWebRequest usun = (FtpWebRequest)WebRequest.Create(f.RequestUri);
+						usun.Method = System.Net.WebRequestMethods.Ftp.DeleteFile;
+						usun.Credentials = f.Credentials;
+						usun.GetResponse().Close();
 						return false;
 					}
 					else
