@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Stand-in for the boiler controller: a plain program that speaks the link protocol of the client
-# library (frame described at the top of 001_solroLin/src/eCoalBase/eCoal.cs, data encodings in
+# library (frame described at the top of solroLin/src/eCoalBase/eCoal.cs, data encodings in
 # eCoalBase/Data/*.cs) and answers every command from its own state: the parameter table in
 # params.txt (the factory set), the sensor readings in sensors.txt and a small simulation of the
 # boiler. It is not the device and rebuilds nothing of its firmware; it only lets the client run.
