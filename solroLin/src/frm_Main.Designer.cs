@@ -772,7 +772,7 @@ namespace solroLin
       // 
       this.ni_Update.Icon = ((System.Drawing.Icon)(resources.GetObject("ni_Update.Icon")));
       this.ni_Update.Text = "dalleMex.pl - Aktualizacja";
-      this.ni_Update.BalloonTipClicked += new System.EventHandler(this.notifyIcon1_BalloonTipClicked);
+      this.ni_Update.BalloonTipClicked += new System.EventHandler(this.ni_Update_BalloonTipClicked);
       this.ni_Update.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.ni_Update_MouseDoubleClick);
       // 
       // btn_CO
@@ -920,7 +920,7 @@ namespace solroLin
       // tm_Timer250
       // 
       this.tm_Timer250.Interval = 250;
-      this.tm_Timer250.Tick += new System.EventHandler(this.tm_Timer100_Tick);
+      this.tm_Timer250.Tick += new System.EventHandler(this.tm_Timer250_Tick);
       // 
       // frm_Main
       // 
@@ -939,7 +939,7 @@ namespace solroLin
       this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
       this.Text = "dalleMex.pl";
       this.Load += new System.EventHandler(this.frm_Main_Load);
-      this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
+      this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frm_Main_FormClosed);
       this.statusStrip1.ResumeLayout(false);
       this.statusStrip1.PerformLayout();
       this.menuStrip1.ResumeLayout(false);

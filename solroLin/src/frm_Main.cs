@@ -157,7 +157,7 @@ namespace solroLin
         }
       }
 
-    private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+    private void frm_Main_FormClosed(object sender, FormClosedEventArgs e)
       {
       if (AutoVersionCheck != null)
         {
@@ -311,7 +311,7 @@ namespace solroLin
     /// cycles 4 frames in 1 s and the feeder 8 frames in 2 s. The repaint happens on every tick
     /// once a status exists.
     /// </summary>
-    private void tm_Timer100_Tick(object sender, EventArgs e)
+    private void tm_Timer250_Tick(object sender, EventArgs e)
       {
       if (Status != null)
         {
@@ -1122,7 +1122,7 @@ namespace solroLin
     /// When several updates are pending, the PC application takes precedence, then the device, then
     /// the web page.
     /// </summary>
-    private void notifyIcon1_BalloonTipClicked(object sender, EventArgs e)
+    private void ni_Update_BalloonTipClicked(object sender, EventArgs e)
       {
       if (AutoVersionCheck.AppVersion_IsNew != null && AutoVersionCheck.AppVersion_IsNew.Value == true)
         {
@@ -1140,7 +1140,7 @@ namespace solroLin
 
     private void ni_Update_MouseDoubleClick(object sender, MouseEventArgs e)
       {
-      notifyIcon1_BalloonTipClicked(sender, null);
+      ni_Update_BalloonTipClicked(sender, null);
       }
     #endregion
 
