@@ -328,7 +328,7 @@ namespace solroLin
         }
       }
 
-    int y = 0;
+    int statusReadTick = 0;
     private void tm_Timer1000_Tick(object sender, EventArgs e)
       {
       #region "Alarmy i stan wyjść/wejść"
@@ -337,9 +337,9 @@ namespace solroLin
 
         // Counts 1, 2, 3, then resets, so status, state and clock are requested every third
         // one-second tick, about every 3 s.
-        if (++y > 2)
+        if (++statusReadTick > 2)
           {
-          y = 0;
+          statusReadTick = 0;
           dallemex.Send(Command.cCommand.GetCmd(Command.eCommandName.MDMStatus), true, IDT);
           dallemex.Send(Command.cCommand.GetCmd(Command.eCommandName.BatchGetState), true, IDT);
           dallemex.Send(Command.cCommand.GetCmd(Command.eCommandName.GetDateTime), true, IDT);
@@ -678,25 +678,25 @@ namespace solroLin
           //Pompa CO
           g.DrawImage(Status.Output(eOUTPUT_STATE.PompaCO) ? solroLin.Properties.Resources.pompa_zielona : solroLin.Properties.Resources.pompa_czerwona, GFXRect[eGFXRect.PompaCO]);
           //Pompa CWU
-          System.Drawing.Image tmpImg = solroLin.Properties.Resources.pompa_czerwona;
+          System.Drawing.Image imgPompaCWU = solroLin.Properties.Resources.pompa_czerwona;
           // CWU pump icon: both outputs on gives yellow-green, circulation only gives yellow, CWU
           // only gives green, and neither gives red.
           if (Status.Output(eOUTPUT_STATE.Cyrkulacja) && Status.Output(eOUTPUT_STATE.PompaCWU))
             {
-            tmpImg = solroLin.Properties.Resources.pompa_zoltozielona;
+            imgPompaCWU = solroLin.Properties.Resources.pompa_zoltozielona;
             }
           else
             {
             if (Status.Output(eOUTPUT_STATE.Cyrkulacja))
               {
-              tmpImg = solroLin.Properties.Resources.pompa_zolta;
+              imgPompaCWU = solroLin.Properties.Resources.pompa_zolta;
               }
             else if (Status.Output(eOUTPUT_STATE.PompaCWU))
               {
-              tmpImg = solroLin.Properties.Resources.pompa_zielona;
+              imgPompaCWU = solroLin.Properties.Resources.pompa_zielona;
               }
             }
-          g.DrawImage(tmpImg, GFXRect[eGFXRect.PompaCWU]);
+          g.DrawImage(imgPompaCWU, GFXRect[eGFXRect.PompaCWU]);
 
           //Podajnik
           g.DrawImage(GetImage(1), GFXRect[eGFXRect.Podajnik]);
@@ -1009,9 +1009,9 @@ namespace solroLin
       // Tag holds the programator number as text and is cast to frm_Regulator.eProgramator, so
       // designer tags must match that enum. Menu order is not numeric (pokojowy is 3,
       // cyrkulacyjnej is 4).
-      int i = int.Parse((((ToolStripDropDownItem)sender).Tag).ToString());
+      int programator = int.Parse((((ToolStripDropDownItem)sender).Tag).ToString());
       frm_Regulator frm = (frm_Regulator)forms.AddForm(typeof(frm_Regulator));
-      frm.ChangeProgramator((frm_Regulator.eProgramator)i);
+      frm.ChangeProgramator((frm_Regulator.eProgramator)programator);
       }
     private void tsmi_RestoreParamService_Click(object sender, EventArgs e)
       {
@@ -1193,11 +1193,11 @@ namespace solroLin
 
       for (int i = 0; i < Static.mainConfig.Main.SpeedConnectionList.List.Count; i++)
         {
-        ToolStripMenuItem tmp = new ToolStripMenuItem(Static.mainConfig.Main.SpeedConnectionList.List[i].ConnectionName);
-        tmp.ToolTipText = Static.mainConfig.Main.SpeedConnectionList.List[i].ToString();
-        tmp.Tag = Static.mainConfig.Main.SpeedConnectionList.List[i];
-        tmp.Click += new EventHandler(tsmi_Click);
-        tsmi_SpeedConnect.DropDownItems.Add(tmp);
+        ToolStripMenuItem item = new ToolStripMenuItem(Static.mainConfig.Main.SpeedConnectionList.List[i].ConnectionName);
+        item.ToolTipText = Static.mainConfig.Main.SpeedConnectionList.List[i].ToString();
+        item.Tag = Static.mainConfig.Main.SpeedConnectionList.List[i];
+        item.Click += new EventHandler(tsmi_SpeedConnection_Click);
+        tsmi_SpeedConnect.DropDownItems.Add(item);
         }
       CheckCurrentCon();
       tsmi_SpeedConnect.DropDownItems.Add(new ToolStripSeparator());
@@ -1222,7 +1222,7 @@ namespace solroLin
 
 
 
-    private void tsmi_Click(object sender, EventArgs e)
+    private void tsmi_SpeedConnection_Click(object sender, EventArgs e)
       {
       dallemex.Disconnect();
       // Stores a clone, so later edits to the active connection do not change the saved list
