@@ -143,7 +143,7 @@ namespace solroLin
       tsmi_Calibrate.Visible = Static.mainConfig.Main.ServiceMode;
       tsmi_SaveParamServie.Visible = Static.mainConfig.Main.ServiceMode;
 
-      this.Text = "dalleMex.pl " + Application.ProductVersion.ToString();
+      this.Text = "dalleMex.pl " + Application.ProductVersion;
       this.Text += ",  " + "Połączenie: " + dallemex.ConnectionInfo;
       this.Text += ",  " + "Uprawnienia: " + Privileges.ToString();
 
@@ -221,7 +221,7 @@ namespace solroLin
           return;
         case Command.eCommandName.BatchGetState:
           Status = (Data.data_Status)cmd.RcvData;
-          pb_MocDmuchawy.Value = Math.Min((int)Status.MocDmuchawy, pb_MocDmuchawy.Maximum);
+          pb_MocDmuchawy.Value = Math.Min(Status.MocDmuchawy, pb_MocDmuchawy.Maximum);
           pictureBox1.Invalidate();
           return;
         case Command.eCommandName.GetDateTime:
@@ -611,7 +611,7 @@ namespace solroLin
             // The inner bar height equals the percentage in pixels and is anchored to the bottom
             // of the 101 px outline. For 30%, y = 333 + 70 = 403 and height = 30, so it ends at
             // 433, the outline's bottom edge (332 + 101).
-            g.FillRectangle(new SolidBrush(Color.FromArgb(153, 204, 238)), new Rectangle(81, 333 + (100 - (int)Status.ProcentPoziomWegla), 15, (int)Status.ProcentPoziomWegla));
+            g.FillRectangle(new SolidBrush(Color.FromArgb(153, 204, 238)), new Rectangle(81, 333 + (100 - Status.ProcentPoziomWegla), 15, Status.ProcentPoziomWegla));
 
             if (Status.NowyZasypMin > 0)
               {
