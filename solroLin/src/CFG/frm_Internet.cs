@@ -142,7 +142,7 @@ namespace solroLin.CFG
 
                     // The admin login is stored locally only after the controller has accepted it.
                     // The values come from the text boxes as they are at completion time.
-                    if (args.Command.Cid == new eCoalBase.Command.CId(2, 0, ((byte)0x44)))
+                    if (args.Command.Cid == new eCoalBase.Command.CId(2, 0, 0x44))
                     {
                         eCoalBase.Static.mainConfig.Connection.ETH_User = txt_Login_FullAccess.Text;
                         eCoalBase.Static.mainConfig.Connection.ETH_Pass = txt_Pass_FullAccess.Text;

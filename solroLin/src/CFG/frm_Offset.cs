@@ -187,14 +187,14 @@ namespace solroLin.CFG
         private void btn_ResetAll_Click(object sender, EventArgs e)
         {
             // Each control's range must contain 0, or assigning Value throws.
-            nud_Param1.Value = (decimal)0;
-            nud_Param2.Value = (decimal)0;
-            nud_Param3.Value = (decimal)0;
-            nud_Param4.Value = (decimal)0;
-            nud_Param5.Value = (decimal)0;
-            nud_Param6.Value = (decimal)0;
-            nud_Param7.Value = (decimal)0;
-            nud_Param8.Value = (decimal)0;
+            nud_Param1.Value = 0;
+            nud_Param2.Value = 0;
+            nud_Param3.Value = 0;
+            nud_Param4.Value = 0;
+            nud_Param5.Value = 0;
+            nud_Param6.Value = 0;
+            nud_Param7.Value = 0;
+            nud_Param8.Value = 0;
             // Zeroing writes to the device at once.
             SaveParam();
         }

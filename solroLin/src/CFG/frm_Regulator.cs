@@ -158,9 +158,9 @@ namespace solroLin.CFG
 				{
 					nud.Visible = true;
 
-					nud.Minimum = (decimal)(double)((data_P_double)v).Minimum;
-					nud.Maximum = (decimal)(double)((data_P_double)v).Maximum;
-					nud.Value = (decimal)(double)((data_P_double)v).ValueSafe;
+					nud.Minimum = (decimal)((data_P_double)v).Minimum;
+					nud.Maximum = (decimal)((data_P_double)v).Maximum;
+					nud.Value = (decimal)((data_P_double)v).ValueSafe;
 					nud.DecimalPlaces = 1;
 					nud.Increment = new decimal(1,0,0,false,1);
 				}
@@ -168,9 +168,9 @@ namespace solroLin.CFG
 				{
 					nud.Visible = true;
 
-					nud.Minimum = (decimal)((data_P_short)v).Minimum;
-					nud.Maximum = (decimal)((data_P_short)v).Maximum;
-					nud.Value = (decimal)((data_P_short)v).ValueSafe;
+					nud.Minimum = ((data_P_short)v).Minimum;
+					nud.Maximum = ((data_P_short)v).Maximum;
+					nud.Value = ((data_P_short)v).ValueSafe;
 					nud.DecimalPlaces = 0;
 					nud.Increment = new decimal(1);
 				}
