@@ -208,7 +208,7 @@ namespace solroLin.CFG
 
 
     /// <summary>
-    /// Raised for every completed command; only an accepted _P_TimeDate reply updates the labels.
+    /// Raised for every completed command; only an executed GetDateTime reply updates the labels.
     /// </summary>
     private void ecoal_CommandCompleted(object sender, eCoal.CommandCompletedEventArgs args)
     {
