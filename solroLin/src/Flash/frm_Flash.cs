@@ -76,7 +76,7 @@ namespace solroLin.Flash
 			{
 				if (args.Command.ID == IDT)
 				{
-					if ((UInt32)args.Command.CommandName == 0x50002)
+					if (args.Command.CommandName == eCommandName.GetProgramVersion)
 					{// getVersion
 						try
 						{
@@ -109,7 +109,7 @@ namespace solroLin.Flash
 
 					if (args.Command.Cid == new eCoalBase.Command.CId(2, 0, 20) && args.Command.Status == eCoalBase.Command.eCommandStatus.Executed)
 					{
-						ecoal.SendNow(cCommand.GetCmd((eCommandName)0x50000));
+						ecoal.SendNow(cCommand.GetCmd(eCommandName.Restart));
 					}
 				}
 			}
@@ -267,9 +267,9 @@ namespace solroLin.Flash
 		void LoadFromDevice()
 		{
 			// Tagged with IDT so the replies reach ecoal_CommandCompleted.
-			ecoal.SendNow(cCommand.GetCmd(0x05, 0x00, 0x02), IDT);
-			ecoal.SendNow(cCommand.GetCmd(0x05, 0x00, 0x03), IDT);
-			ecoal.SendNow(cCommand.GetCmd(0x05, 0x00, 0x04), IDT);
+			ecoal.SendNow(cCommand.GetCmd(eCommandName.GetProgramVersion), IDT);
+			ecoal.SendNow(cCommand.GetCmd(eCommandName.GetWWWVersion), IDT);
+			ecoal.SendNow(cCommand.GetCmd(eCommandName.GetBootVersion), IDT);
 		}
 
 		private void btn_Flash_Click(object sender, EventArgs e)
@@ -462,8 +462,8 @@ namespace solroLin.Flash
 				else
 				{
 					AddText("Kopia zapasowa przywrócona.", eLogType.BackupRestore);
-					ecoal.SendNow(cCommand.GetCmd(new eCoalBase.Command.CId(0x05, 0x00, 0x08)), IDT);
-					ecoal.Send(cCommand.GetCmd((eCommandName)0x50001));
+					ecoal.SendNow(cCommand.GetCmd(eCommandName.CMD_PARAM_CONSISTENCY_CHK), IDT);
+					ecoal.Send(cCommand.GetCmd(eCommandName.GetParamStatus));
 					AddText("");
 					FinishOperation(true, "");
 				}
@@ -513,7 +513,7 @@ namespace solroLin.Flash
 			const int loops = 100;
 			for (int i = 0; (ecoal.ConnectionStatus != eConnectionStatus.Connected) && (i < loops); i++)
 			{
-				ecoal.Send(cCommand.GetCmd(0x05, 0x00, 0x02), true);
+				ecoal.Send(cCommand.GetCmd(eCommandName.GetProgramVersion), true);
 				System.Threading.Thread.Sleep(100);
 			}
 
