@@ -253,13 +253,13 @@ namespace solroLin.Flash
 				case eLogType.Finish: c = Color.Blue; break;
 			}
 
-			lbItem itTemp = new lbItem();
-			itTemp.color = c;
-            itTemp.text = txt;
+			lbItem item = new lbItem();
+			item.color = c;
+            item.text = txt;
 
             // Selecting the new last item scrolls it into view, and clearing the selection leaves
             // no highlight.
-            listBox1.Items.Add(itTemp);
+            listBox1.Items.Add(item);
 			listBox1.SetSelected(listBox1.Items.Count - 1, true);
 			listBox1.ClearSelected();
 		}
@@ -338,7 +338,7 @@ namespace solroLin.Flash
 
 			if (FF != null)
 			{
-				DisplayInfoAboutFlash_(FF);
+				DisplayInfoAboutFlash(FF);
 				if (FF.versionPC > new Version(Application.ProductVersion))
 				{
 					MessageBox.Show("Wersja oprogramowania, którą chcesz zaprogramować sterownik nie współpracuje z Twoją wersja programu na PC. Proszę najpierw zaktualizować program PC.", "Uwaga !", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -364,7 +364,7 @@ namespace solroLin.Flash
 			}
 		}
 
-		private void DisplayInfoAboutFlash_(flash.cFlashFile ff)
+		private void DisplayInfoAboutFlash(flash.cFlashFile ff)
 		{
 			AddText("Informacje pliku:", eLogType.FileInfo);
 			AddText("Nazwa\t\t: " + ff.Name, eLogType.FileInfo);
@@ -447,12 +447,12 @@ namespace solroLin.Flash
 
 			if (ParamList.Mode == eCoalBase.Parametr.eMode.Write)
 			{
-				int s = ParamList.ParamList.CountByStatus(eCoalBase.Parametr.eParamStatus.confirmed);
-				int c = ParamList.ParamList.Count;
+				int confirmed = ParamList.ParamList.CountByStatus(eCoalBase.Parametr.eParamStatus.confirmed);
+				int total = ParamList.ParamList.Count;
 
 				// If any parameter was not written, the user is sent to manual import and the
 				// success path is skipped. The group is re-enabled either way.
-				if (s != c)
+				if (confirmed != total)
 				{
 					AddText("");
 					AddText("Uwaga ! Nie udało się zapisać wszystkich parametrów.", eLogType.Error);
