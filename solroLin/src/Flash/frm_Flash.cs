@@ -198,14 +198,14 @@ namespace solroLin.Flash
 						AddText("Reset sterownika."); break;
 					case flash.eState.WaitForDevice:
 						AddText("");
-						AddText("" + "Oczekiwanie na sterownik...");
+						AddText("Oczekiwanie na sterownik...");
 						break;
 					case flash.eState.FlashMode:
-						AddText("" + "Sterownik przeszedł w tryb programowania."); break;
+						AddText("Sterownik przeszedł w tryb programowania."); break;
 					case flash.eState.PreBuldinng:
-						AddText("" + "Inicjacja bootloadera."); break;
+						AddText("Inicjacja bootloadera."); break;
 					case flash.eState.StartBootloading:
-						AddText("" + "Rozpoczęcie wgrywania oprogramowania."); break;
+						AddText("Rozpoczęcie wgrywania oprogramowania."); break;
 					case flash.eState.FinishOK:
 						AddText("Aktualizacja oprogramowania zakończyła się sukcesem.", eLogType.Ok);
 						// Restore only when a backup was read; after flashing without a backup the
