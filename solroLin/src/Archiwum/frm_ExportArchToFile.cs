@@ -338,8 +338,7 @@ namespace solroLin.Archiwum
 			{
 				ftpstream.Close();
 			}
-			FtpWebResponse response = (FtpWebResponse)f.GetResponse();
-			response.Close();
+			f.GetResponse().Close();
 			return true;
 		}
 
