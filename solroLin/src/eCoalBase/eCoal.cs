@@ -328,17 +328,17 @@ namespace eCoalBase
         /// <summary>Zamyka łącze; po zerwaniu połączenia zgłasza Disconnected.</summary>
         void CloseLink(Exception ex)
         {
-            bool was;
+            bool wasConnected;
             lock (sync)
             {
-                was = ConnectionStatus == eConnectionStatus.Connected || ConnectionStatus == eConnectionStatus.FlashMode;
+                wasConnected = ConnectionStatus == eConnectionStatus.Connected || ConnectionStatus == eConnectionStatus.FlashMode;
                 ConnectionStatus = eConnectionStatus.NoConnection;
             }
             if (port != null) port.Dispose();
             port = null;
             link = null;
             if (ex != null) Post(() => { if (ErrorMainEvent != null) ErrorMainEvent(this, new ErrorMainArgs(ex)); });
-            if (was) Post(() => { if (Disconnected != null) Disconnected(this, EventArgs.Empty); });
+            if (wasConnected) Post(() => { if (Disconnected != null) Disconnected(this, EventArgs.Empty); });
         }
 
         /// <summary>Wysyła komendę, czeka na odpowiedź z tym samym adresem i kończy komendę.</summary>
