@@ -628,13 +628,11 @@ namespace VeroComponents.Xml
 				string[] components = valueFromXml.Split(',');
 				if (components.Length == 1)
 				{
-					Color col = ColorTranslator.FromHtml(components[0]);
-					return col;
+					return ColorTranslator.FromHtml(components[0]);
 				}
 				else if (components.Length == 2)
 				{
-					Color col = Color.FromArgb(int.Parse(components[0]), ColorTranslator.FromHtml(components[1]));
-					return col;
+					return Color.FromArgb(int.Parse(components[0]), ColorTranslator.FromHtml(components[1]));
 				}
 				else
 				{
