@@ -430,7 +430,7 @@ class Controller:
             return ACK, b'', None
         if cmd == (5, 0x10, 4):  # exit: back to the program, if it is whole
             if not self.program_whole:
-                return 6, b'', None
+                return NAK_NOFILE, b'', None
             self.boot = None
             return ACK, b'', None
         return NAK_UNKNOWN, b'', None
