@@ -249,7 +249,7 @@ namespace solroLin.Params
                     }
                     // Cmd1 1 is a read and 2 is a write, matching the CId first byte used in
                     // ParamLoad and ParamSave.
-                    if (args.Command.Cmd1 == (byte)1 && CTRL!=null)
+                    if (args.Command.Cmd1 == 1 && CTRL!=null)
                     {
                         // The icon goes to the left of the label because the label's right edge
                         // touches the input control.
@@ -257,7 +257,7 @@ namespace solroLin.Params
                         this.errorProvider1.SetError(CTRL, "Błąd podczas odczytu parametru: " + args.Command.NakErrorsString);
 
                     }
-                    if (args.Command.Cmd1 == (byte)2 && CTRL != null)
+                    if (args.Command.Cmd1 == 2 && CTRL != null)
                     {
                         this.errorProvider1.SetIconAlignment(CTRL, ErrorIconAlignment.MiddleLeft);
                         this.errorProvider1.SetError(CTRL, "Błąd podczas zapisu parametru: " + args.Command.NakErrorsString);
@@ -268,7 +268,7 @@ namespace solroLin.Params
         }
         /// <summary>
         /// Lock disables the listed groups and both action buttons while commands are outstanding.
-        /// eLogType values other than Error and None leave the status colour as it was.
+        /// eLogType values other than Error and Info leave the status colour as it was.
         /// </summary>
         private void Status(eLogType T, string Text, bool Lock)
         {
@@ -317,9 +317,9 @@ namespace solroLin.Params
             // Minimum and Maximum are set before Value so that ValueSafe is checked against the
             // device's range, not the previous one. NumericUpDown throws if Value falls outside
             // its current range.
-            nud.Minimum = (decimal)param.Minimum;
-            nud.Maximum = (decimal)param.Maximum;
-            nud.Value = (decimal)param.ValueSafe;
+            nud.Minimum = param.Minimum;
+            nud.Maximum = param.Maximum;
+            nud.Value = param.ValueSafe;
         }
         /// <summary>
         /// Ustawia parametr z odpowiedzi na polecenie odczytu
