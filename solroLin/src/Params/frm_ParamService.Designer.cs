@@ -556,7 +556,7 @@ namespace solroLin.Params
             this.btn_Close.TabIndex = 3;
             this.btn_Close.Text = "Zamknij";
             this.btn_Close.UseVisualStyleBackColor = true;
-            this.btn_Close.Click += new System.EventHandler(this.xpButton1_Click);
+            this.btn_Close.Click += new System.EventHandler(this.btn_Close_Click);
             // 
             // btn_Save
             // 

@@ -478,7 +478,7 @@ namespace solroLin.Params
         /// <summary>
         /// Zamknięcie okna
         /// </summary>
-        private void xpButton1_Click(object sender, EventArgs e)
+        private void btn_Close_Click(object sender, EventArgs e)
         {
             // btn_Close is also the form's CancelButton, so Esc closes the form the same way.
             this.Close();

@@ -609,7 +609,7 @@ namespace solroLin.Params
             this.btn_Close.TabIndex = 3;
             this.btn_Close.Text = "Zamknij";
             this.btn_Close.UseVisualStyleBackColor = true;
-            this.btn_Close.Click += new EventHandler(this.xpButton1_Click);
+            this.btn_Close.Click += new EventHandler(this.btn_Close_Click);
             this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripProgressBar1, this.tss_Status });
             this.statusStrip1.Location = new Point(0, 0x1be);
             this.statusStrip1.Name = "statusStrip1";
@@ -808,7 +808,7 @@ namespace solroLin.Params
             this.tss_Status.Text = Text;
         }
 
-        private void xpButton1_Click(object sender, EventArgs e)
+        private void btn_Close_Click(object sender, EventArgs e)
         {
             base.Close();
         }
