@@ -440,14 +440,12 @@ namespace solroLin.Params
             this.lab_78.TextAlign = ContentAlignment.MiddleRight;
             this.nud_79.Font = new Font("Arial", 12f, FontStyle.Bold, GraphicsUnit.Point, 0xee);
             this.nud_79.Location = new Point(0x130, 0x170);
-            int[] bits = new int[] { 0x7fff, 0, 0, 0 };
-            this.nud_79.Maximum = new decimal(bits);
+            this.nud_79.Maximum = new decimal(new int[] { 0x7fff, 0, 0, 0 });
             this.nud_79.Name = "nud_79";
             this.nud_79.Size = new Size(0x58, 0x1a);
             this.nud_79.TabIndex = 0x1c;
             this.nud_79.TextAlign = HorizontalAlignment.Center;
-            bits = new int[] { 0x7fff, 0, 0, 0 };
-            this.nud_79.Value = new decimal(bits);
+            this.nud_79.Value = new decimal(new int[] { 0x7fff, 0, 0, 0 });
             this.lab_40.Font = new Font("Arial", 11.25f, FontStyle.Bold | FontStyle.Italic, GraphicsUnit.Point, 0xee);
             this.lab_40.Location = new Point(8, 80);
             this.lab_40.Name = "lab_40";
