@@ -114,7 +114,7 @@ namespace solroLin.Params
                 {
                     ecoal.SendNow(eCoalBase.Command.cCommand.GetCmd(eCoalBase.Command.eCommandName.CMD_PARAM_CONSISTENCY_CHK, new eCoalBase.Data.data_P_short(0)), IDT);
 
-                    ecoal.SendNow(eCoalBase.Command.cCommand.GetCmd(new CId(0x04,0x00,0x14), new data_P_short(0)), IDT);
+                    ecoal.SendNow(eCoalBase.Command.cCommand.GetCmd(eCoalBase.Command.eCommandName.CMD_PROGRAM, new data_P_short(0)), IDT);
                     MessageBox.Show("Parametry zostały przywrócone.", "Uwaga !", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     
                 }
