@@ -108,11 +108,11 @@ namespace solroLin.Params
                     if (args.Command.Cid == new Command.CId(1, 0, 40 - 10))
                     {
                         data_P_short d = (data_P_short)args.Command.RcvData;
-                        tb_M20.Minimum = (int)d.Minimum;
-                        tb_M20.Maximum = (int)d.Maximum;
+                        tb_M20.Minimum = d.Minimum;
+                        tb_M20.Maximum = d.Maximum;
                         // TrackBar throws if Value is outside Minimum..Maximum, so the range is
                         // set first.
-                        tb_M20.Value = (int)d.ValueSafe;
+                        tb_M20.Value = d.ValueSafe;
                         lab_20Min.Text = d.Minimum.ToString() + "°C";
                         lab_20Max.Text = d.Maximum.ToString() + "°C";
                         lab_20Value.Text = d.ValueText + "°C";
@@ -120,9 +120,9 @@ namespace solroLin.Params
                     if (args.Command.Cid == new Command.CId(1, 0, 40 - 9))
                     {
                         data_P_short d = (data_P_short)args.Command.RcvData;
-                        tb_M5.Minimum = (int)d.Minimum;
-                        tb_M5.Maximum = (int)d.Maximum;
-                        tb_M5.Value = (int)d.ValueSafe;
+                        tb_M5.Minimum = d.Minimum;
+                        tb_M5.Maximum = d.Maximum;
+                        tb_M5.Value = d.ValueSafe;
                         lab_5Min.Text = d.Minimum.ToString() + "°C";
                         lab_5Max.Text = d.Maximum.ToString() + "°C";
                         lab_5Value.Text = d.ValueText + "°C";
