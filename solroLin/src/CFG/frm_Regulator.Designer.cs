@@ -308,7 +308,7 @@ namespace solroLin.CFG
 			this.btn_Close.TabIndex = 1;
 			this.btn_Close.Text = "Zamknij";
 			this.btn_Close.UseVisualStyleBackColor = true;
-			this.btn_Close.Click += new System.EventHandler(this.xpButton1_Click);
+			this.btn_Close.Click += new System.EventHandler(this.btn_Close_Click);
 			// 
 			// statusStrip1
 			// 

@@ -655,7 +655,7 @@ namespace solroLin.CFG
 			this.btn_Load_Click(null, null);
 		}
 
-		private void xpButton1_Click(object sender, EventArgs e)
+		private void btn_Close_Click(object sender, EventArgs e)
 		{
 			this.Close();
 		}
