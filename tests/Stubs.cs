@@ -73,6 +73,7 @@ namespace Tests
         public static Process Serial(int tcpPort, out string device)
         {
             device = Path.Combine(Path.GetTempPath(), "ttyECOAL" + tcpPort);
+            File.Delete(device); // a link left by a killed socat on a reused port
             Process p = Process.Start(new ProcessStartInfo("socat", "pty,link=" + device + ",raw,echo=0 tcp:127.0.0.1:" + tcpPort + ",retry=50,interval=0.1") { UseShellExecute = false });
             for (int i = 0; i < 50 && !File.Exists(device); i++) Thread.Sleep(100);
             return p;
