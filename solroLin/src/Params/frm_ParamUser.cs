@@ -118,16 +118,16 @@ namespace solroLin.Params
                     {
                         this.SetParam(this.nud_13, (data_P_short) args.Command.RcvData);
                     }
-                    if (args.Command.Cid == new CId(1, 0, 0x10))
+                    if (args.Command.Cid == new CId(1, 0, 16))
                     {
                         // Unknown hot-water modes fall back to the first item.
                         this.SetParam(this.cb_16, (int) ((data_TrybPracyCWU) args.Command.RcvData).TrybPracy, 0);
                     }
-                    if (args.Command.Cid == new CId(1, 0, 0x11))
+                    if (args.Command.Cid == new CId(1, 0, 17))
                     {
                         this.SetParam(this.nud_17, (data_P_short) args.Command.RcvData);
                     }
-                    if (args.Command.Cid == new CId(1, 0, 0x1d))
+                    if (args.Command.Cid == new CId(1, 0, 29))
                     {
                         this.SetParam(this.nud_29, (data_P_short) args.Command.RcvData);
                     }
@@ -135,7 +135,7 @@ namespace solroLin.Params
                     {
                         this.SetParam(this.nud_40, (data_P_short) args.Command.RcvData);
                     }
-                    if (args.Command.Cid == new CId(1, 0, 0x29))
+                    if (args.Command.Cid == new CId(1, 0, 41))
                     {
                         this.SetParam(this.nud_41, (data_P_short) args.Command.RcvData);
                     }
@@ -143,19 +143,19 @@ namespace solroLin.Params
                     {
                         this.cb_50.SelectedIndex = (int) ((data_RegulatorKotla) args.Command.RcvData).ZadawanieTemp;
                     }
-                    if (args.Command.Cid == new CId(1, 0, 0x4e))
+                    if (args.Command.Cid == new CId(1, 0, 78))
                     {
                         this.cb_78.SelectedIndex = (int) ((data_RegulatorWew) args.Command.RcvData).RegulatorWew;
                     }
-                    if (args.Command.Cid == new CId(1, 0, 0x4f))
+                    if (args.Command.Cid == new CId(1, 0, 79))
                     {
                         this.SetParam(this.nud_79, (data_P_short) args.Command.RcvData);
                     }
-                    if (args.Command.Cid == new CId(1, 0, 0x52))
+                    if (args.Command.Cid == new CId(1, 0, 82))
                     {
                         this.SetParam(this.nud_82, (data_P_short) args.Command.RcvData);
                     }
-                    if (args.Command.Cid == new CId(1, 0, 0x5e))
+                    if (args.Command.Cid == new CId(1, 0, 94))
                     {
                         this.SetParam(this.nud_94, (data_P_short) args.Command.RcvData);
                     }
@@ -177,17 +177,17 @@ namespace solroLin.Params
                             ctrl = this.lab_13;
                             break;
                         }
-                        case 0x10:
+                        case 16:
                         {
                             ctrl = this.lab_16;
                             break;
                         }
-                        case 0x11:
+                        case 17:
                         {
                             ctrl = this.lab_17;
                             break;
                         }
-                        case 0x1d:
+                        case 29:
                         {
                             ctrl = this.lab_29;
                             break;
@@ -197,7 +197,7 @@ namespace solroLin.Params
                             ctrl = this.lab_40;
                             break;
                         }
-                        case 0x29:
+                        case 41:
                         {
                             ctrl = this.lab_41;
                             break;
@@ -207,22 +207,22 @@ namespace solroLin.Params
                             ctrl = this.lab_50;
                             break;
                         }
-                        case 0x4e:
+                        case 78:
                         {
                             ctrl = this.lab_78;
                             break;
                         }
-                        case 0x4f:
+                        case 79:
                         {
                             ctrl = this.lab_79;
                             break;
                         }
-                        case 0x52:
+                        case 82:
                         {
                             ctrl = this.lab_82;
                             break;
                         }
-                        case 0x5e:
+                        case 94:
                         {
                             ctrl = this.lab_94;
                             break;
@@ -685,16 +685,16 @@ namespace solroLin.Params
             this.Status(eLogType.Info, "Odczyt parametrów...", true);
             this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 8)), this.IDT);
             this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 13)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 0x10)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 0x11)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 0x1d)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 16)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 17)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 29)), this.IDT);
             this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 40)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 0x29)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 41)), this.IDT);
             this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 50)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 0x4e)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 0x4f)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 0x52)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 0x5e)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 78)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 79)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 82)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(1, 0, 94)), this.IDT);
         }
 
         private void ParamSave()
@@ -708,16 +708,16 @@ namespace solroLin.Params
             this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 13), new data_P_short((short) ((int) this.nud_13.Value))), this.IDT);
             // The combo index is cast straight to the enum here and back from it in the completion
             // handler. Item order in cb_16, cb_50 and cb_78 must therefore match the enum values.
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 0x10), new data_TrybPracyCWU((eTrybPracyCWU) this.cb_16.SelectedIndex)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 0x11), new data_P_short((short) ((int) this.nud_17.Value))), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 0x1d), new data_P_short((short) ((int) this.nud_29.Value))), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 16), new data_TrybPracyCWU((eTrybPracyCWU) this.cb_16.SelectedIndex)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 17), new data_P_short((short) ((int) this.nud_17.Value))), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 29), new data_P_short((short) ((int) this.nud_29.Value))), this.IDT);
             this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 40), new data_P_short((short) ((int) this.nud_40.Value))), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 0x29), new data_P_short((short) ((int) this.nud_41.Value))), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 41), new data_P_short((short) ((int) this.nud_41.Value))), this.IDT);
             this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 50), new data_RegulatorKotla((eRegulatorKotla) this.cb_50.SelectedIndex)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 0x4e), new data_RegulatorWew((eRegulatorWew) this.cb_78.SelectedIndex)), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 0x4f), new data_P_short((short) ((int) this.nud_79.Value))), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 0x52), new data_P_short((short) ((int) this.nud_82.Value))), this.IDT);
-            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 0x5e), new data_P_short((short) ((int) this.nud_94.Value))), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 78), new data_RegulatorWew((eRegulatorWew) this.cb_78.SelectedIndex)), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 79), new data_P_short((short) ((int) this.nud_79.Value))), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 82), new data_P_short((short) ((int) this.nud_82.Value))), this.IDT);
+            this.ecoal.SendNow(cCommand.GetCmd(new CId(2, 0, 94), new data_P_short((short) ((int) this.nud_94.Value))), this.IDT);
         }
 
         private void ProgresChange(int c)
